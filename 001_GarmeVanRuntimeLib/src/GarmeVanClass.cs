@@ -168,5 +168,11 @@ namespace GarmeVanRuntimeLib
 		extern void IGarmeVan.RebootWindows();
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		extern void IGarmeVan.LogoffWindows();
+		public virtual extern event _IGarmeVanEvents_OnAddPluginEventHandler OnAddPlugin;
+		public virtual extern event _IGarmeVanEvents_OnRemovePluginEventHandler OnRemovePlugin;
+		public virtual extern event _IGarmeVanEvents_OnResetEventHandler OnReset;
+		public virtual extern event _IGarmeVanEvents_OnQuitEventHandler OnQuit;
+		public virtual extern event _IGarmeVanEvents_OnConfigLoadedEventHandler OnConfigLoaded;
+		public virtual extern event _IGarmeVanEvents_OnQuit2EventHandler OnQuit2;
 	}
 }

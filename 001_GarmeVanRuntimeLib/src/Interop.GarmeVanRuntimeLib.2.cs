@@ -287,7 +287,7 @@ namespace GarmeVanRuntimeLib {
             /// from running it a second time for this object.
             /// </summary>
             public void Dispose() {
-                Finalize();
+                typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
                 System.GC.SuppressFinalize(this);
             }
         }
@@ -383,7 +383,7 @@ namespace GarmeVanRuntimeLib {
             }
             
             public void Dispose() {
-                Finalize();
+                typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
                 System.GC.SuppressFinalize(this);
             }
         }
@@ -616,7 +616,7 @@ namespace GarmeVanRuntimeLib {
             }
             
             public void Dispose() {
-                Finalize();
+                typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
                 System.GC.SuppressFinalize(this);
             }
         }

@@ -126,6 +126,11 @@ namespace GarmeVanRuntimeLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(58)]
         public virtual extern void PerformSessionEndCloses();
+        public virtual extern event _IWindowListEvents_OnInsertEventHandler OnInsert;
+        public virtual extern event _IWindowListEvents_OnActivateEventHandler OnActivate;
+        public virtual extern event _IWindowListEvents_OnRemoveEventHandler OnRemove;
+        public virtual extern event _IWindowListEvents_OnRefreshEventHandler OnRefresh;
+        public virtual extern event _IWindowListEvents_OnMinMaxEventHandler OnMinMax;
     }
     /// <summary>
     /// Dispatch-only sink interfaces are implemented by the client and called by the runtime. Their

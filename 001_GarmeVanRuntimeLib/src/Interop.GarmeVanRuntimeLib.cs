@@ -92,7 +92,7 @@ namespace GarmeVanRuntimeLib {
     /// connection points. It holds at most one connection point at a time, got on the first add_
     /// and released when the last helper is removed.
     /// </summary>
-    internal sealed class _IGarmeVanEvents_EventProvider : _IGarmeVanEvents_Event, IDisposable {
+    internal sealed partial class _IGarmeVanEvents_EventProvider : _IGarmeVanEvents_Event, IDisposable {
         
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         
@@ -473,7 +473,7 @@ namespace GarmeVanRuntimeLib {
     /// Same connection-point scheme as the _IGarmeVanEvents provider: one sink and cookie per
     /// handler, with the connection point released when the last helper goes.
     /// </summary>
-    internal sealed class _IBounceSlideEvents_EventProvider : _IBounceSlideEvents_Event, IDisposable {
+    internal sealed partial class _IBounceSlideEvents_EventProvider : _IBounceSlideEvents_Event, IDisposable {
         
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         
@@ -673,7 +673,7 @@ namespace GarmeVanRuntimeLib {
     /// Event provider for _ILocaleManagerEvents. Each add_OnLanguageChange call adds its own COM
     /// connection, and the connection point is released once the last one is removed.
     /// </summary>
-    internal sealed class _ILocaleManagerEvents_EventProvider : _ILocaleManagerEvents_Event, IDisposable {
+    internal sealed partial class _ILocaleManagerEvents_EventProvider : _ILocaleManagerEvents_Event, IDisposable {
         
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         

@@ -33,5 +33,7 @@ namespace GarmeVanRuntimeLib
       [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
       get;
     }
+
+    public virtual extern event _ISiteSkinEvents_OnSkinChangeEventHandler OnSkinChange;
   }
 }

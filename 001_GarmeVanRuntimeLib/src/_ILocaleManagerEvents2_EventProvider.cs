@@ -103,7 +103,7 @@ namespace GarmeVanRuntimeLib {
         
         public void Dispose() {
             // SuppressFinalize after the explicit Finalize call prevents a second finalization.
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
         

@@ -218,7 +218,7 @@ namespace GarmeVanRuntimeLib {
         public void Dispose() {
             // SuppressFinalize after the explicit Finalize call prevents a second finalization by
             // the collector.
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
         

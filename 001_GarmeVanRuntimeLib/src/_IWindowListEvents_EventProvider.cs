@@ -338,7 +338,7 @@ namespace GarmeVanRuntimeLib {
         public void Dispose() {
             // SuppressFinalize after this explicit Finalize call keeps the garbage collector from
             // finalizing the object a second time.
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
         

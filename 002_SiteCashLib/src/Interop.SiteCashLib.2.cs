@@ -144,45 +144,6 @@ namespace SiteCashLib
         }
     }
     
-    /// <summary>
-    /// These signatures must match the methods of the event interface the sink helper forwards to.
-    /// Changing a parameter type changes how the arguments are unmarshaled.
-    /// </summary>
-    public delegate void _ISiteCashEvents_OnCreditStatusChangeEventHandler(double fAmount);
-    
-    public delegate void _ISiteCashEvents_OnDisplayTextChangeEventHandler(string bstrText);
-    
-    public delegate void _ISiteCashEvents_OnAccessStatusChangedEventHandler();
-    
-    public delegate void _ISiteCashEvents_OnRunningOutOfCreditEventHandler();
-    
-    public delegate void _ISiteCashEvents_OnPullRequestCompletedEventHandler(int lReqCode, int lRetVal);
-    
-    /// <summary>
-    /// fIsClient arrives as a 16-bit short, as declared here, not as a bool.
-    /// </summary>
-    public delegate void _ISiteCashEvents_OnZoneCrossingEventHandler(string bstrNewTC, short fIsClient);
-    
-    public delegate void _ISiteCashEvents_OnSessionBeginEventHandler(string bstrName, string bstrNick, string bstrCL);
-    
-    public delegate void _ISiteCashEvents_OnSessionEndEventHandler(string bstrName);
-    
-    public delegate void _ISiteCashEvents_OnBalanceChangeEventHandler(double dBalance);
-    
-    public delegate void _ISiteCashEvents_OnZoneBecameInvalidEventHandler();
-    
-    public delegate void _ISiteCashEvents_OnNewSessionSettingsAvailableEventHandler();
-    
-    public delegate void _ISiteCashEvents_OnEscrowedEventHandler(double dAmount);
-    
-    /// <summary>
-    /// The amount and the transaction count arrive together in one event, as a double and a 32-bit
-    /// int.
-    /// </summary>
-    public delegate void _ISiteCashEvents_OnInpaymentEventHandler(double amount, int transactions);
-    
-    public delegate void _ISiteCashEvents_OnInpaymentFailedEventHandler(int failCode, string failText);
-    
     internal sealed partial class _ISiteCashEvents_EventProvider : _ISiteCashEvents_Event, System.IDisposable
     {
         

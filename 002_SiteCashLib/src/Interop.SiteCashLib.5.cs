@@ -138,6 +138,19 @@ namespace SiteCashLib
 
         [DispId(137)]
         void ShowRuntimeMenu();
+
+        /// <summary>
+        /// The runtime object and the device collection come back as IDispatch typed object; the
+        /// plug-in casts them to IGarmeVan4 and ICashDeviceCollection3.
+        /// </summary>
+        object GarmeVan {
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
+        object Devices {
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
         #endregion //ISiteCash8 Methods
     }
     #endregion //ISiteCash8 Interface
@@ -249,6 +262,15 @@ namespace SiteCashLib
 
         [DispId(137)]
         void ShowRuntimeMenu();
+
+        object GarmeVan {
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
+        object Devices {
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
         #endregion //ISiteCash8 Methods
     }
     #endregion //ISiteCash9 Interface

@@ -254,6 +254,10 @@ namespace SiteCashLib
         [DispId(0x89), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ShowRuntimeMenu();
 
+        public virtual extern object GarmeVan { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
+        public virtual extern object Devices { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
         /// <summary>
         /// These members carry no DispId; they are reached through the vtable of IPluginBase, so
         /// their order must stay as declared.
@@ -272,6 +276,21 @@ namespace SiteCashLib
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Stop();
+
+        public virtual extern event _ISiteCashEvents_OnCreditStatusChangeEventHandler OnCreditStatusChange;
+        public virtual extern event _ISiteCashEvents_OnDisplayTextChangeEventHandler OnDisplayTextChange;
+        public virtual extern event _ISiteCashEvents_OnAccessStatusChangedEventHandler OnAccessStatusChanged;
+        public virtual extern event _ISiteCashEvents_OnRunningOutOfCreditEventHandler OnRunningOutOfCredit;
+        public virtual extern event _ISiteCashEvents_OnPullRequestCompletedEventHandler OnPullRequestCompleted;
+        public virtual extern event _ISiteCashEvents_OnZoneCrossingEventHandler OnZoneCrossing;
+        public virtual extern event _ISiteCashEvents_OnSessionBeginEventHandler OnSessionBegin;
+        public virtual extern event _ISiteCashEvents_OnSessionEndEventHandler OnSessionEnd;
+        public virtual extern event _ISiteCashEvents_OnBalanceChangeEventHandler OnBalanceChange;
+        public virtual extern event _ISiteCashEvents_OnZoneBecameInvalidEventHandler OnZoneBecameInvalid;
+        public virtual extern event _ISiteCashEvents_OnNewSessionSettingsAvailableEventHandler OnNewSessionSettingsAvailable;
+        public virtual extern event _ISiteCashEvents_OnEscrowedEventHandler OnEscrowed;
+        public virtual extern event _ISiteCashEvents_OnInpaymentEventHandler OnInpayment;
+        public virtual extern event _ISiteCashEvents_OnInpaymentFailedEventHandler OnInpaymentFailed;
     }
 
     /// <summary>

@@ -417,6 +417,10 @@ namespace CreditCardLib
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void ValidateCard([MarshalAs(UnmanagedType.IDispatch), In] Object pCardInfo, [In] Int32 lTransID);
+
+        public virtual extern event _IGatewayEvents_OnTransactionCompleteEventHandler OnTransactionComplete;
+        public virtual extern event _IGatewayEvents_OnProgressChangeEventHandler OnProgressChange;
+        public virtual extern event _IGatewayEvents_OnOutpaymentEventHandler OnOutpayment;
     }
 
     /// <summary>
@@ -459,6 +463,10 @@ namespace CreditCardLib
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void ValidateCard([MarshalAs(UnmanagedType.IDispatch), In] Object pCardInfo, [In] Int32 lTransID);
+
+        public virtual extern event _IGatewayEvents_OnTransactionCompleteEventHandler OnTransactionComplete;
+        public virtual extern event _IGatewayEvents_OnProgressChangeEventHandler OnProgressChange;
+        public virtual extern event _IGatewayEvents_OnOutpaymentEventHandler OnOutpayment;
     }
 
     /// <summary>
@@ -501,6 +509,10 @@ namespace CreditCardLib
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void ValidateCard([MarshalAs(UnmanagedType.IDispatch), In] Object pCardInfo, [In] Int32 lTransID);
+
+        public virtual extern event _IGatewayEvents_OnTransactionCompleteEventHandler OnTransactionComplete;
+        public virtual extern event _IGatewayEvents_OnProgressChangeEventHandler OnProgressChange;
+        public virtual extern event _IGatewayEvents_OnOutpaymentEventHandler OnOutpayment;
     }
 
     /// <summary>
@@ -570,6 +582,18 @@ namespace CreditCardLib
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(69)]
         public virtual extern Boolean GatewayServiceActivated([In] Int32 lServiceID);
+
+        public virtual extern event _ICreditCardEvents_OnCardSwipedEventHandler OnCardSwiped;
+        public virtual extern event _ICreditCardEvents_OnTransactionBeginEventHandler OnTransactionBegin;
+        public virtual extern event _ICreditCardEvents_OnTransactionCompleteEventHandler OnTransactionComplete;
+        public virtual extern event _ICreditCardEvents_OnProgressChangeEventHandler OnProgressChange;
+        public virtual extern event _ISiteCashDeviceEvents_OnStatusChangeEventHandler OnStatusChange;
+        public virtual extern event _ISiteCashDeviceEvents_OnNewSessionSettingsAvailableEventHandler OnNewSessionSettingsAvailable;
+        public virtual extern event _ISiteCashMonetaryDeviceEvents_OnInpaymentEventHandler OnInpayment;
+        public virtual extern event _ISiteCashMonetaryDeviceEvents_OnOutpaymentEventHandler OnOutpayment;
+        public virtual extern event _ISiteCashMonetaryDeviceEvents_OnInpaymentFailedEventHandler OnInpaymentFailed;
+        public virtual extern event _ISiteCashMonetaryDeviceEvents_OnPullMoneyChangeEventHandler OnPullMoneyChange;
+        public virtual extern event _ISiteCashMonetaryDeviceEvents_OnBalanceChangedEventHandler OnBalanceChanged;
     }
 }
 #pragma warning restore 1591

@@ -44,5 +44,9 @@ namespace CreditCardLib
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void ValidateCard([In][MarshalAs(UnmanagedType.IDispatch)] object pCardInfo, [In] int lTransID);
+
+		public virtual extern event _IGatewayEvents_OnTransactionCompleteEventHandler OnTransactionComplete;
+		public virtual extern event _IGatewayEvents_OnProgressChangeEventHandler OnProgressChange;
+		public virtual extern event _IGatewayEvents_OnOutpaymentEventHandler OnOutpayment;
 	}
 }

@@ -80,5 +80,9 @@ namespace CreditCardLib
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void StartService([In][MarshalAs(UnmanagedType.IDispatch)] object pCardInfo, [In] int lTransID, [In] int lServiceID);
+
+		public virtual extern event _IGatewayEvents_OnTransactionCompleteEventHandler OnTransactionComplete;
+		public virtual extern event _IGatewayEvents_OnProgressChangeEventHandler OnProgressChange;
+		public virtual extern event _IGatewayEvents_OnOutpaymentEventHandler OnOutpayment;
 	}
 }

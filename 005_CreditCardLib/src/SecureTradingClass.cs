@@ -35,6 +35,10 @@ namespace CreditCardLib
         /// </summary>
         public virtual extern void DebitCard([In, MarshalAs(UnmanagedType.IDispatch)] object pCardInfo, [In, MarshalAs(UnmanagedType.Currency)] decimal cyAmount, [In] int lTransID);
         public virtual extern void ValidateCard([In, MarshalAs(UnmanagedType.IDispatch)] object pCardInfo, [In] int lTransID);
+
+        public virtual extern event _IGatewayEvents_OnTransactionCompleteEventHandler OnTransactionComplete;
+        public virtual extern event _IGatewayEvents_OnProgressChangeEventHandler OnProgressChange;
+        public virtual extern event _IGatewayEvents_OnOutpaymentEventHandler OnOutpayment;
     }
 
 }

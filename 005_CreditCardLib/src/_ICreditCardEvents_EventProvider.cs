@@ -70,7 +70,7 @@ public sealed class _ICreditCardEvents_SinkHelper : _ICreditCardEvents
 /// Single connection point for all four card events. Every subscription gets its own helper and
 /// cookie, and the list holds the helpers of all events together.
 /// </summary>
-internal sealed class _ICreditCardEvents_EventProvider : _ICreditCardEvents_Event, IDisposable
+internal sealed partial class _ICreditCardEvents_EventProvider : _ICreditCardEvents_Event, IDisposable
 {
   private IConnectionPointContainer m_ConnectionPointContainer;
   private ArrayList m_aEventSinkHelpers;

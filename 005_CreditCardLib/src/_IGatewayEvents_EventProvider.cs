@@ -62,7 +62,7 @@ public sealed class _IGatewayEvents_SinkHelper : _IGatewayEvents
 /// Manages the gateway event connection point. Subscriptions to all three events share one helper
 /// list and one connection.
 /// </summary>
-internal sealed class _IGatewayEvents_EventProvider : _IGatewayEvents_Event, IDisposable
+internal sealed partial class _IGatewayEvents_EventProvider : _IGatewayEvents_Event, IDisposable
 {
   private IConnectionPointContainer m_ConnectionPointContainer;
   private ArrayList m_aEventSinkHelpers;

@@ -49,7 +49,7 @@ public sealed class _ISiteCashDeviceEvents_SinkHelper : DeviceBaseLib._ISiteCash
 /// Keeps one COM connection per subscription on a single connection point. The point is looked up
 /// on the first add and released when the last subscription of any event is removed.
 /// </summary>
-internal sealed class _ISiteCashDeviceEvents_EventProvider : _ISiteCashDeviceEvents_Event, IDisposable
+internal sealed partial class _ISiteCashDeviceEvents_EventProvider : _ISiteCashDeviceEvents_Event, IDisposable
 {
   private IConnectionPointContainer m_ConnectionPointContainer;
   /// <summary>
