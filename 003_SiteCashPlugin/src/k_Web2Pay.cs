@@ -10,6 +10,7 @@ using Microsoft.Win32;
 using CreditCardLib;
 using MSXML2;
 using System.Net;
+using System.Globalization;
 
 using Web2Pay.Web2Pay;
 
@@ -125,7 +126,7 @@ namespace SiteCashPlugin {
 			// current one ends.
 			lock(mk_Transactions)
 			{
-				if ( null != mk_PendingCall || mk_Transactions.Count > 0 )
+				if ( !mk_Idle.WaitOne(0) || mk_Transactions.Count > 0 )
 					mk_Transactions.Add(ak_Transaction);
 				else
 				{
@@ -212,9 +213,8 @@ namespace SiteCashPlugin {
 				// A web failure reports a negative result, so TransactionComplete shows the error
 				// dialog and books nothing.
 				TransactionComplete(mk_Transaction, mk_Transaction.mk_CardInfo, String.Empty, mk_Transaction.mk_cyAmount, -1);
-				// After a web failure no later transaction is started here, and the idle event is
-				// set even if others wait in the queue.
-				mk_Idle.Set();
+				// After a web failure the next queued transaction is started, or the gateway is idle.
+				BeginNextTransaction();
 			}
 		}
 
@@ -323,11 +323,11 @@ namespace SiteCashPlugin {
 			get
 			{
 				ArrayList CCArray = new ArrayList();
-				if ( mk_Settings.mb_Amex ) CCArray.Add(e_CreditCardType.AMERICANEXPRESS);
-				if ( mk_Settings.mb_Visa ) CCArray.Add(e_CreditCardType.VISA);
-				if ( mk_Settings.mb_MasterCard ) CCArray.Add(e_CreditCardType.MASTERCARD);
-				if ( mk_Settings.mb_DinersClub ) CCArray.Add(e_CreditCardType.DINERSCLUB);
-				if ( mk_Settings.mb_DanCard ) CCArray.Add(e_CreditCardType.DANCARD);
+				if ( mk_Settings.mb_Amex ) CCArray.Add(e_CreditCardType.e_AmericanExpress);
+				if ( mk_Settings.mb_Visa ) CCArray.Add(e_CreditCardType.e_Visa);
+				if ( mk_Settings.mb_MasterCard ) CCArray.Add(e_CreditCardType.e_MasterCard);
+				if ( mk_Settings.mb_DinersClub ) CCArray.Add(e_CreditCardType.e_DinersClub);
+				if ( mk_Settings.mb_DanCard ) CCArray.Add(e_CreditCardType.e_DanCard);
 				return CCArray;
 			}
 		}
@@ -354,7 +354,7 @@ namespace SiteCashPlugin {
 		private SKSharedObjectsLib.ISKHtmlDialog PrepareDialog(String as_DialogName)
 		{
 			GarmeVanRuntimeLib.IGarmeVanUI ui = mk_GarmeVan.GarmeVanUI;
-			SKSharedObjectsLib.ISKHtmlDialog dialog = ui.CreateHTMLDialog();
+			SKSharedObjectsLib.ISKHtmlDialog dialog = (SKSharedObjectsLib.ISKHtmlDialog)ui.CreateHTMLDialog();
 			// Closes any open dialog of the same name so that only the new one is shown.
 			ui.CloseHtmlDialogs(as_DialogName);
 
@@ -378,6 +378,14 @@ namespace SiteCashPlugin {
 
 		public void IsCurrencySupported(string sCurSym)
 		{
+			// The service takes ISO 4217 codes; one that no region uses is refused with a failing
+			// HRESULT.
+			foreach (CultureInfo lk_Culture in CultureInfo.GetCultures(CultureTypes.SpecificCultures))
+			{
+				if (new RegionInfo(lk_Culture.Name).ISOCurrencySymbol == sCurSym)
+					return;
+			}
+			throw new COMException("Currency not supported: " + sCurSym, unchecked((int)0x80004005));
 		}
 
 		public void Init(object ak_SiteCash, object pLogfile)
