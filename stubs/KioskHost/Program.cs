@@ -60,7 +60,16 @@ namespace KioskHost
 			gateway.Load(new MSXML2.DOMNode(doc.DocumentElement));
 			Console.WriteLine("host: loaded " + settingsFile + ": " + ((k_Web2Pay)gateway).DisplayName + ", cards "
 				+ string.Join(", ", ((System.Collections.IEnumerable)((k_Web2Pay)gateway).CreditCards).Cast<object>()));
-			gateway.Init(siteCash, log);
+			try
+			{
+				gateway.Init(siteCash, log);
+			}
+			catch (Exception e)
+			{
+				// An unsupported currency: the plug-in has shown its error dialog and refuses to start.
+				Console.WriteLine("host: Init failed: " + e.Message.Split('\n')[0]);
+				return 1;
+			}
 
 			int count = cards.Length / 3;
 			for (int i = 0; i < count; i++)
