@@ -126,7 +126,7 @@ namespace Keyboard_Remapper
         private void KeyDrp_KeyUp(object sender, KeyEventArgs e)
         {
             // Releasing a Windows key while the key box has focus unticks the Windows box again.
-            if (KeyTxt == (TextBox)sender)
+            if (KeyTxt == sender)
             {
                 if ((e.KeyData & System.Windows.Forms.Keys.LWin) == System.Windows.Forms.Keys.LWin || (e.KeyData & System.Windows.Forms.Keys.RWin) == System.Windows.Forms.Keys.RWin)
                     WindowsChk.Checked = false;
@@ -144,7 +144,7 @@ namespace Keyboard_Remapper
             
             // Modifier boxes follow the key event only when it comes from the key box, not from a
             // check box.
-            if (KeyTxt == (TextBox)sender)
+            if (KeyTxt == sender)
             {
                 ShiftChk.Checked = e.Shift;
                 CtrlChk.Checked = e.Control;
@@ -397,6 +397,7 @@ namespace Keyboard_Remapper
            // KeyRow 
            // 
             Name = "KeyRow";
+            KeyRow_Load(this, EventArgs.Empty);
             
             SoundFile.TextChanged += new EventHandler(HasChanged);
             KeyTxt.TextChanged += new EventHandler(HasChanged);

@@ -294,7 +294,7 @@ namespace Keyboard_Remapper
 
             try
             {
-                lk_Doc.LoadXml(new StreamReader(as_File).ReadToEnd());
+                lk_Doc.LoadXml(File.ReadAllText(as_File));
 
                 // Sound ids map to file paths. A duplicate id makes Add throw, and the whole file
                 // is then reported as invalid.
@@ -486,11 +486,11 @@ namespace Keyboard_Remapper
         }
 
         /// <summary>
-        /// This overload never shows the dialog and always writes to CurrentFile.
+        /// This overload asks for the file name, starting from CurrentFile.
         /// </summary>
         private bool SaveFile()
         {
-            return SaveFile(false, CurrentFile);
+            return SaveFile(true, CurrentFile);
         }
 
         private bool SaveFile(bool ab_AskForFilename, string as_Filename)
