@@ -4,7 +4,8 @@ namespace GarmeVanRuntimeLib
 {
 	// The _Event interface of each event source. ComEventInterface names the provider that a
 	// handler added to the interface goes through. Where a provider has add_/remove_ methods
-	// rather than events, its part here maps the interface's events onto them.
+	// rather than events, its part here maps the interface's events onto them. Its destructor
+	// unadvises the sinks still advised and releases the connection point; Dispose runs it.
 
 	[ComEventInterface(typeof(_IGarmeVanEvents), typeof(_IGarmeVanEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
 	public interface _IGarmeVanEvents_Event
@@ -25,6 +26,18 @@ namespace GarmeVanRuntimeLib
 		event _IGarmeVanEvents_OnQuitEventHandler _IGarmeVanEvents_Event.OnQuit { add { add_OnQuit(value); } remove { remove_OnQuit(value); } }
 		event _IGarmeVanEvents_OnConfigLoadedEventHandler _IGarmeVanEvents_Event.OnConfigLoaded { add { add_OnConfigLoaded(value); } remove { remove_OnConfigLoaded(value); } }
 		event _IGarmeVanEvents_OnQuit2EventHandler _IGarmeVanEvents_Event.OnQuit2 { add { add_OnQuit2(value); } remove { remove_OnQuit2(value); } }
+
+		~_IGarmeVanEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null) return;
+				foreach (_IGarmeVanEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 	}
 
 	[ComEventInterface(typeof(_IBounceSlideEvents), typeof(_IBounceSlideEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -40,6 +53,18 @@ namespace GarmeVanRuntimeLib
 		event _IBounceSlideEvents_OnStartEventHandler _IBounceSlideEvents_Event.OnStart { add { add_OnStart(value); } remove { remove_OnStart(value); } }
 		event _IBounceSlideEvents_OnStopEventHandler _IBounceSlideEvents_Event.OnStop { add { add_OnStop(value); } remove { remove_OnStop(value); } }
 		event _IBounceSlideEvents_OnUpdatePositionEventHandler _IBounceSlideEvents_Event.OnUpdatePosition { add { add_OnUpdatePosition(value); } remove { remove_OnUpdatePosition(value); } }
+
+		~_IBounceSlideEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null) return;
+				foreach (_IBounceSlideEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 	}
 
 	[ComEventInterface(typeof(_IDialupEvents), typeof(_IDialupEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -57,6 +82,18 @@ namespace GarmeVanRuntimeLib
 		event _IDialupEvents_OnDisconnectEventHandler _IDialupEvents_Event.OnDisconnect { add { add_OnDisconnect(value); } remove { remove_OnDisconnect(value); } }
 		event _IDialupEvents_OnErrorEventHandler _IDialupEvents_Event.OnError { add { add_OnError(value); } remove { remove_OnError(value); } }
 		event _IDialupEvents_OnProgressEventHandler _IDialupEvents_Event.OnProgress { add { add_OnProgress(value); } remove { remove_OnProgress(value); } }
+
+		~_IDialupEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null) return;
+				foreach (_IDialupEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 	}
 
 	[ComEventInterface(typeof(_IEmailJobEvents), typeof(_IEmailJobEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -72,6 +109,18 @@ namespace GarmeVanRuntimeLib
 		event _IEmailJobEvents_OnProgressChangeEventHandler _IEmailJobEvents_Event.OnProgressChange { add { add_OnProgressChange(value); } remove { remove_OnProgressChange(value); } }
 		event _IEmailJobEvents_OnStatusTextChangeEventHandler _IEmailJobEvents_Event.OnStatusTextChange { add { add_OnStatusTextChange(value); } remove { remove_OnStatusTextChange(value); } }
 		event _IEmailJobEvents_OnSendCompleteEventHandler _IEmailJobEvents_Event.OnSendComplete { add { add_OnSendComplete(value); } remove { remove_OnSendComplete(value); } }
+
+		~_IEmailJobEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null) return;
+				foreach (_IEmailJobEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 	}
 
 	[ComEventInterface(typeof(_ILocaleManagerEvents), typeof(_ILocaleManagerEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -83,6 +132,18 @@ namespace GarmeVanRuntimeLib
 	internal sealed partial class _ILocaleManagerEvents_EventProvider
 	{
 		event _ILocaleManagerEvents_OnLanguageChangeEventHandler _ILocaleManagerEvents_Event.OnLanguageChange { add { add_OnLanguageChange(value); } remove { remove_OnLanguageChange(value); } }
+
+		~_ILocaleManagerEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null) return;
+				foreach (_ILocaleManagerEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 	}
 
 	[ComEventInterface(typeof(_ILocaleManagerEvents2), typeof(_ILocaleManagerEvents2_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -94,6 +155,18 @@ namespace GarmeVanRuntimeLib
 	internal sealed partial class _ILocaleManagerEvents2_EventProvider
 	{
 		event _ILocaleManagerEvents2_OnKeyboardLayoutChangeEventHandler _ILocaleManagerEvents2_Event.OnKeyboardLayoutChange { add { add_OnKeyboardLayoutChange(value); } remove { remove_OnKeyboardLayoutChange(value); } }
+
+		~_ILocaleManagerEvents2_EventProvider()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null) return;
+				foreach (_ILocaleManagerEvents2_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 	}
 
 	[ComEventInterface(typeof(_IMultimediaEvents), typeof(_IMultimediaEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -107,6 +180,21 @@ namespace GarmeVanRuntimeLib
 		event _IMultimediaEvents_OnMicMuteChangedEventHandler OnMicMuteChanged;
 	}
 
+	internal sealed partial class _IMultimediaEvents_EventProvider
+	{
+		~_IMultimediaEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null) return;
+				foreach (_IMultimediaEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+	}
+
 	[ComEventInterface(typeof(_IOnScreenKeyboardEvents), typeof(_IOnScreenKeyboardEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
 	public interface _IOnScreenKeyboardEvents_Event
 	{
@@ -114,6 +202,21 @@ namespace GarmeVanRuntimeLib
 		event _IOnScreenKeyboardEvents_OnSmallKeyboardEventHandler OnSmallKeyboard;
 		event _IOnScreenKeyboardEvents_OnVisibilityChangeEventHandler OnVisibilityChange;
 		event _IOnScreenKeyboardEvents_OnNewLayoutEventHandler OnNewLayout;
+	}
+
+	internal sealed partial class _IOnScreenKeyboardEvents_EventProvider
+	{
+		~_IOnScreenKeyboardEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null) return;
+				foreach (_IOnScreenKeyboardEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 	}
 
 	[ComEventInterface(typeof(_ISKDownloadEvents), typeof(_ISKDownloadEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -129,6 +232,18 @@ namespace GarmeVanRuntimeLib
 		event _ISKDownloadEvents_OnProgressEventHandler _ISKDownloadEvents_Event.OnProgress { add { add_OnProgress(value); } remove { remove_OnProgress(value); } }
 		event _ISKDownloadEvents_OnStatusChangedEventHandler _ISKDownloadEvents_Event.OnStatusChanged { add { add_OnStatusChanged(value); } remove { remove_OnStatusChanged(value); } }
 		event _ISKDownloadEvents_OnViewerOpenedEventHandler _ISKDownloadEvents_Event.OnViewerOpened { add { add_OnViewerOpened(value); } remove { remove_OnViewerOpened(value); } }
+
+		~_ISKDownloadEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null) return;
+				foreach (_ISKDownloadEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 	}
 
 	[ComEventInterface(typeof(_ISKDownloadListEvents), typeof(_ISKDownloadListEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -144,6 +259,18 @@ namespace GarmeVanRuntimeLib
 		event _ISKDownloadListEvents_OnNewDownloadEventHandler _ISKDownloadListEvents_Event.OnNewDownload { add { add_OnNewDownload(value); } remove { remove_OnNewDownload(value); } }
 		event _ISKDownloadListEvents_OnRemoveDownloadEventHandler _ISKDownloadListEvents_Event.OnRemoveDownload { add { add_OnRemoveDownload(value); } remove { remove_OnRemoveDownload(value); } }
 		event _ISKDownloadListEvents_OnDownloadSuppressedEventHandler _ISKDownloadListEvents_Event.OnDownloadSuppressed { add { add_OnDownloadSuppressed(value); } remove { remove_OnDownloadSuppressed(value); } }
+
+		~_ISKDownloadListEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null) return;
+				foreach (_ISKDownloadListEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 	}
 
 	[ComEventInterface(typeof(_ISiteSkinEvents), typeof(_ISiteSkinEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -155,6 +282,18 @@ namespace GarmeVanRuntimeLib
 	internal sealed partial class _ISiteSkinEvents_EventProvider
 	{
 		event _ISiteSkinEvents_OnSkinChangeEventHandler _ISiteSkinEvents_Event.OnSkinChange { add { add_OnSkinChange(value); } remove { remove_OnSkinChange(value); } }
+
+		~_ISiteSkinEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null) return;
+				foreach (_ISiteSkinEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 	}
 
 	[ComEventInterface(typeof(_IWindowListEvents), typeof(_IWindowListEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -174,6 +313,18 @@ namespace GarmeVanRuntimeLib
 		event _IWindowListEvents_OnRemoveEventHandler _IWindowListEvents_Event.OnRemove { add { add_OnRemove(value); } remove { remove_OnRemove(value); } }
 		event _IWindowListEvents_OnRefreshEventHandler _IWindowListEvents_Event.OnRefresh { add { add_OnRefresh(value); } remove { remove_OnRefresh(value); } }
 		event _IWindowListEvents_OnMinMaxEventHandler _IWindowListEvents_Event.OnMinMax { add { add_OnMinMax(value); } remove { remove_OnMinMax(value); } }
+
+		~_IWindowListEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null) return;
+				foreach (_IWindowListEvents_SinkHelper helper in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 	}
 
 	/// <summary>

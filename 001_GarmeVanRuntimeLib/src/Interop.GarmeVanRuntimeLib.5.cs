@@ -175,6 +175,8 @@ namespace GarmeVanRuntimeLib
     [ComImport, Guid("617BCCD7-758F-437D-8F87-3DB2E7720EF7"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface ISKDownloadList2 : ISKDownloadList, IEnumerable
     {
+        [DispId(1)]
+        new int Count { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] get; }
         /// <summary>
         /// Redeclared with the same DispId -4 and marshaler as the base, because a dual interface
         /// must list every inherited member again in vtable order before adding its own.
@@ -182,6 +184,14 @@ namespace GarmeVanRuntimeLib
         [DispId(-4)]
         [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
         new IEnumerator GetEnumerator();
+        [DispId(0)]
+        new object this[[In] int Index] { [DispId(0)] [return: MarshalAs(UnmanagedType.Struct)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(50)]
+        new string DownloadFolder { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] [DispId(50)] get; }
+        [DispId(0x33)]
+        new int DownloadLimit { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(0x33)] get; }
+        [DispId(0x34)]
+        new int ActiveDownloads { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(0x34)] get; }
         /// <summary>
         /// Members redeclared with new keep the base DispIds 100 to 0x68 so late-bound calls
         /// through either interface reach the same runtime method; renumbering them would call the

@@ -412,9 +412,9 @@ namespace GarmeVanRuntimeLib {
         }
         
         public void Dispose() {
-            // Only suppresses finalization. It neither unadvises sinks nor releases the connection
-            // point, so connections stay until every handler is removed through its remove_
-            // method.
+            // Runs the destructor, which unadvises the sinks still advised and releases the
+            // connection point, then keeps the collector from running it again.
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
@@ -636,7 +636,8 @@ namespace GarmeVanRuntimeLib {
         }
         
         public void Dispose() {
-            // Does not disconnect sinks. Connections stay until each handler is removed.
+            // Disconnects the sinks still advised through the destructor.
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
@@ -745,7 +746,8 @@ namespace GarmeVanRuntimeLib {
         }
         
         public void Dispose() {
-            // Leaves any advised sinks connected; only finalization is suppressed.
+            // Unadvises any advised sinks through the destructor; finalization is then suppressed.
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -695,7 +695,7 @@ namespace GarmeVanRuntimeLib
     }
     
     /// <summary>
-    /// IURLs4 redeclares only GetURLByName ahead of its new member.
+    /// IURLs4 redeclares all of IURLs3 in its order ahead of its new member.
     /// </summary>
     [ComImport()]
     [GuidAttribute("EB5EC7BA-7ADA-4442-9D39-F1D46A455320")]
@@ -703,10 +703,118 @@ namespace GarmeVanRuntimeLib
     public interface IURLs4 : IURLs3
     {
         
+        [DispIdAttribute(1)]
+        new string BusyAnim
+        {
+            [DispId(1)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispIdAttribute(2)]
+        new string StartPage
+        {
+            [DispId(2)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispIdAttribute(3)]
+        new string SessionStartPage
+        {
+            [DispId(3)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispIdAttribute(4)]
+        new string Applications
+        {
+            [DispId(4)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispIdAttribute(5)]
+        new string Email
+        {
+            [DispId(5)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispIdAttribute(6)]
+        new string Search
+        {
+            [DispId(6)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispIdAttribute(7)]
+        new string MediaMail
+        {
+            [DispId(7)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispIdAttribute(8)]
+        new string Logout
+        {
+            [DispId(8)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispIdAttribute(9)]
+        new string NavError
+        {
+            [DispId(9)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispIdAttribute(10)]
+        new string Favorites
+        {
+            [DispId(10)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
         [DispIdAttribute(50)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         new string GetURLByName([In()] [MarshalAs(UnmanagedType.BStr)] string as_URLName);
+
+        [DispIdAttribute(11)]
+        new string EmailForm
+        {
+            [DispId(11)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispIdAttribute(12)]
+        new string EmailWebLinks
+        {
+            [DispId(12)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
         
         /// <summary>
         /// DispId 51 continues the method range begun by GetURLByName at 50.

@@ -1101,12 +1101,13 @@ namespace SiteCashLib
         }
         
         /// <summary>
-        /// Runs the finalization logic directly, then suppresses the finalizer so that logic does
-        /// not run a second time when the object is collected.
+        /// Runs the finalization logic now (through reflection, as C# cannot call Finalize), then
+        /// suppresses the finalizer so that logic does not run a second time when the object is
+        /// collected.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -7,8 +7,8 @@ namespace SiteCashLib
 
 	/// <summary>
 	/// The TypeLibType flags mark this as a dual, dispatchable interface, so callers can bind
-	/// through the vtable or through IDispatch. Members inherited from IAccumulatedMoneyStorage are
-	/// not redeclared here, so this interface's own slots follow the base's slots.
+	/// through the vtable or through IDispatch. The members of IAccumulatedMoneyStorage are declared
+	/// here again in its order, so GetDeviceNames, the one member added, follows the base's slots.
 	/// </summary>
 	[ComImport, Guid("65233D34-ACC1-45A5-8B63-AEED0B1C7ACB"), 
 	 InterfaceType(ComInterfaceType.InterfaceIsDual), TypeLibType((short) 0x1040)]

@@ -37,10 +37,10 @@ namespace SiteCashLib
     internal sealed partial class _ISiteCashEvents_EventProvider
     {
         /// <summary>
-        /// The finalization logic Dispose runs: unadvises every sink helper and releases the
+        /// The destructor, which Dispose runs too: unadvises every sink helper and releases the
         /// connection point.
         /// </summary>
-        public void Finalize()
+        ~_ISiteCashEvents_EventProvider()
         {
             System.Threading.Monitor.Enter(this);
             try

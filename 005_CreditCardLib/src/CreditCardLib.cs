@@ -351,12 +351,12 @@ namespace CreditCardLib
         }
 
         /// <summary>
-        /// Finalize is called directly here. SuppressFinalize then keeps the garbage collector from
-        /// running the same cleanup a second time.
+        /// Finalize is called through reflection here, as C# cannot call it directly. SuppressFinalize
+        /// then keeps the garbage collector from running the same cleanup a second time.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

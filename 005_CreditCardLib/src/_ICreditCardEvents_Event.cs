@@ -26,10 +26,10 @@ namespace CreditCardLib
 		event _ICreditCardEvents_OnProgressChangeEventHandler _ICreditCardEvents_Event.OnProgressChange { add { add_OnProgressChange(value); } remove { remove_OnProgressChange(value); } }
 
 		/// <summary>
-		/// The finalization logic that Dispose runs: unadvises every sink helper and releases the
+		/// The destructor, which Dispose runs too: unadvises every sink helper and releases the
 		/// connection point.
 		/// </summary>
-		public void Finalize()
+		~_ICreditCardEvents_EventProvider()
 		{
 			System.Threading.Monitor.Enter(this);
 			try

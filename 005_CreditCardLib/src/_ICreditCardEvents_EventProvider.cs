@@ -342,7 +342,7 @@ internal sealed partial class _ICreditCardEvents_EventProvider : _ICreditCardEve
 
   public void Dispose()
   {
-    this.Finalize();
+    typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
     GC.SuppressFinalize((object) this);
   }
 }

@@ -23,10 +23,10 @@ namespace CreditCardLib
 		event _IGatewayEvents_OnOutpaymentEventHandler _IGatewayEvents_Event.OnOutpayment { add { add_OnOutpayment(value); } remove { remove_OnOutpayment(value); } }
 
 		/// <summary>
-		/// The finalization logic that Dispose runs: unadvises every sink helper and releases the
+		/// The destructor, which Dispose runs too: unadvises every sink helper and releases the
 		/// connection point.
 		/// </summary>
-		public void Finalize()
+		~_IGatewayEvents_EventProvider()
 		{
 			System.Threading.Monitor.Enter(this);
 			try

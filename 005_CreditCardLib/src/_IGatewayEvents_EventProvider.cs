@@ -268,7 +268,7 @@ internal sealed partial class _IGatewayEvents_EventProvider : _IGatewayEvents_Ev
 
   public void Dispose()
   {
-    this.Finalize();
+    typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
     GC.SuppressFinalize((object) this);
   }
 }

@@ -20,10 +20,10 @@ namespace CreditCardLib
 		event _ISiteCashDeviceEvents_OnNewSessionSettingsAvailableEventHandler _ISiteCashDeviceEvents_Event.OnNewSessionSettingsAvailable { add { add_OnNewSessionSettingsAvailable(value); } remove { remove_OnNewSessionSettingsAvailable(value); } }
 
 		/// <summary>
-		/// The finalization logic that Dispose runs: unadvises every sink helper and releases the
+		/// The destructor, which Dispose runs too: unadvises every sink helper and releases the
 		/// connection point.
 		/// </summary>
-		public void Finalize()
+		~_ISiteCashDeviceEvents_EventProvider()
 		{
 			System.Threading.Monitor.Enter(this);
 			try

@@ -201,7 +201,7 @@ internal sealed partial class _ISiteCashDeviceEvents_EventProvider : _ISiteCashD
 
   public void Dispose()
   {
-    this.Finalize();
+    typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
     GC.SuppressFinalize((object) this);
   }
 }

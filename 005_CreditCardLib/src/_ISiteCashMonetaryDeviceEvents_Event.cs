@@ -19,10 +19,10 @@ namespace CreditCardLib
 	internal sealed partial class _ISiteCashMonetaryDeviceEvents_EventProvider
 	{
 		/// <summary>
-		/// The finalization logic that Dispose runs: unadvises every sink helper and releases the
+		/// The destructor, which Dispose runs too: unadvises every sink helper and releases the
 		/// connection point.
 		/// </summary>
-		public void Finalize()
+		~_ISiteCashMonetaryDeviceEvents_EventProvider()
 		{
 			System.Threading.Monitor.Enter(this);
 			try

@@ -59,6 +59,14 @@ public class ProviderTests
         }
         Assert.Equal(1 + all.Count, source.Lookups);
         Assert.Equal(0, source.Sinks(events));
+
+        // Dispose unadvises the handlers still added and releases the connection point.
+        all.ForEach(h => h.e.AddEventHandler(provider, h.handler));
+        ((IDisposable)provider).Dispose();
+        Assert.Equal(0, source.Sinks(events));
+        all[0].e.AddEventHandler(provider, all[0].handler);
+        Assert.Equal(3 + all.Count, source.Lookups);
+        all[0].e.RemoveEventHandler(provider, all[0].handler);
     }
 
     // Raises the event with values of its parameters' types (on null, only says what a handler records).
