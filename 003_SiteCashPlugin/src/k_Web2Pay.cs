@@ -58,6 +58,7 @@ namespace SiteCashPlugin {
 		[ComRegisterFunction]
 		public static void RegisterFunction(Type t) {
 			RegistryKey regkey = Registry.ClassesRoot.CreateSubKey("CLSID\\{" + t.GUID.ToString().ToUpper() + "}\\Implemented Categories\\{25f2f7ee-105a-4be6-a3cb-16ef95261050}");
+			regkey.Close();
 		}
 
 		[ComUnregisterFunction]
@@ -207,19 +208,22 @@ namespace SiteCashPlugin {
 				// so all GarmeVan functions are called through mk_Control.
 				mk_Control.Invoke(new EndTransactionDelegate(EndTransactionImpl), new object[] { retval, mk_Transaction});				
 			} 
-			catch(WebException e) 
+			catch(Exception e) 
 			{
 				Log(30, "Transaction failed " + mk_Transaction.GetId() + ", ErrorText: " + e.Message);
-				// A web failure reports a negative result, so TransactionComplete shows the error
-				// dialog and books nothing.
-				TransactionComplete(mk_Transaction, mk_Transaction.mk_CardInfo, String.Empty, mk_Transaction.mk_cyAmount, -1);
-				// After a web failure the next queued transaction is started, or the gateway is idle.
+				// A failure (of the web call, the service or the completion) reports a negative
+				// result, so TransactionComplete shows the error dialog and books nothing; like
+				// EndTransactionImpl it runs on the control's thread.
+				mk_Control.Invoke(new TransactionCompleteDelegate(TransactionComplete), new object[] { mk_Transaction, mk_Transaction.mk_CardInfo, String.Empty, mk_Transaction.mk_cyAmount, -1 });
+				// After a failure the next queued transaction is started, or the gateway is idle.
 				BeginNextTransaction();
 			}
 		}
 
 		[ComVisible(false)]
 		private delegate void EndTransactionDelegate(Web2PayResult ak_Result, k_Transaction ak_Transaction);
+		[ComVisible(false)]
+		private delegate void TransactionCompleteDelegate(k_Transaction ak_Transaction, CreditCardLib.ICreditCardInfo ak_CardInfo, string as_ErrorText, decimal ak_Amount, int ai_Result);
 
 		private void EndTransactionImpl(Web2PayResult ak_Result, k_Transaction ak_Transaction)
 		{                            
@@ -349,6 +353,7 @@ namespace SiteCashPlugin {
 		{
 			k_Web2PayConfig dlg = new k_Web2PayConfig(mk_Settings);
 			dlg.ShowDialog(new k_HandleWrapper(ah_ParentWnd));
+			dlg.Dispose();
 		}
 
 		private SKSharedObjectsLib.ISKHtmlDialog PrepareDialog(String as_DialogName)
@@ -464,8 +469,10 @@ namespace SiteCashPlugin {
 			{
 				this.mk_Transactions.Clear();
 			}
-            // Blocks until the transaction in flight has finished or failed.
-            this.mk_Idle.WaitOne();
+            // Blocks until the transaction in flight has finished or failed. Its end is marshaled
+            // to the control's thread, which may be this one, so messages are pumped meanwhile.
+            while ( !this.mk_Idle.WaitOne(50) )
+                Application.DoEvents();
 
             this.CleanUp();
 

@@ -104,6 +104,8 @@ namespace KioskHost
 		readonly UI mk_UI;
 		public string Name;
 		public CreditCardLib.IDialogMessage Message;
+		/// <summary>The thread that made the dialog: the host's UI objects work on the host's thread only.</summary>
+		public readonly int ThreadId = System.Threading.Thread.CurrentThread.ManagedThreadId;
 		public HtmlDialog(UI ui) { mk_UI = ui; }
 
 		public bool Closable { get; set; }

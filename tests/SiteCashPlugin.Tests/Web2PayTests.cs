@@ -186,13 +186,20 @@ namespace SiteCashPlugin.Tests
 		[Fact]
 		public void SecondDebitWaitsInTheQueueAndShutdownWaitsForTheFirst()
 		{
-			Kiosk kiosk = new Kiosk();
-			kiosk.Init();
-			kiosk.Debit(Good, "12/30", 1m, 1);
-			kiosk.Debit(Good, "12/30", 2m, 2);
-			Thread shutdown = new Thread(() => Program.Shutdown(kiosk.Gateway));
-			shutdown.Start();
-			Assert.True(Program.Pump(() => !shutdown.IsAlive, 20000));
+			// The host calls Shutdown on its own thread, which made the plug-in, while the first
+			// debit is in flight.
+			Kiosk kiosk = null;
+			Thread host = new Thread(() =>
+			{
+				kiosk = new Kiosk();
+				kiosk.Init();
+				kiosk.Debit(Good, "12/30", 1m, 1);
+				kiosk.Debit(Good, "12/30", 2m, 2);
+				Program.Shutdown(kiosk.Gateway);
+			}) { IsBackground = true };
+			host.SetApartmentState(ApartmentState.STA);
+			host.Start();
+			Assert.True(host.Join(20000));
 			Assert.Equal(new[] { new KeyValuePair<int, int>(1, 0) }, kiosk.Device.Completed);
 			Assert.DoesNotContain("id 2:", kiosk.Requests);
 		}
@@ -242,6 +249,7 @@ namespace SiteCashPlugin.Tests
 				StartGateway();
 			}
 			Assert.Equal(2, kiosk.Errors.Count);
+			Assert.All(kiosk.Runtime.UI.Dialogs, d => Assert.Equal(Thread.CurrentThread.ManagedThreadId, d.ThreadId));
 			Assert.Contains("Transaction failed 2, ErrorText: ", kiosk.LogText);
 			kiosk.Debit(Good, "12/30", 3m, 3);
 			Assert.True(kiosk.WaitEnded(3));
