@@ -128,7 +128,7 @@ namespace Keyboard_Remapper
             // Releasing a Windows key while the key box has focus unticks the Windows box again.
             if (KeyTxt == sender)
             {
-                if ((e.KeyData & System.Windows.Forms.Keys.LWin) == System.Windows.Forms.Keys.LWin || (e.KeyData & System.Windows.Forms.Keys.RWin) == System.Windows.Forms.Keys.RWin)
+                if (e.KeyCode == System.Windows.Forms.Keys.LWin || e.KeyCode == System.Windows.Forms.Keys.RWin)
                     WindowsChk.Checked = false;
             }
             e.SuppressKeyPress = true;
@@ -149,7 +149,7 @@ namespace Keyboard_Remapper
                 ShiftChk.Checked = e.Shift;
                 CtrlChk.Checked = e.Control;
                 AltChk.Checked = e.Alt;
-                if ((e.KeyData & System.Windows.Forms.Keys.LWin) == System.Windows.Forms.Keys.LWin || (e.KeyData & System.Windows.Forms.Keys.RWin) == System.Windows.Forms.Keys.RWin)
+                if (e.KeyCode == System.Windows.Forms.Keys.LWin || e.KeyCode == System.Windows.Forms.Keys.RWin)
                     WindowsChk.Checked = true;
             }
             // Keeps the pressed key from being typed into the text box or toggling a check box.
@@ -167,7 +167,7 @@ namespace Keyboard_Remapper
             {
                 // The stored path drops the install directory prefix, e.g. InstallDir "C:\Kiosk"
                 // and "C:\Kiosk\sounds\a.wav" give "\sounds\a.wav".
-                if (fileDialog.FileName.Contains(InstallDir))
+                if (fileDialog.FileName.StartsWith(InstallDir.TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar))
                     SoundFile.Text = fileDialog.FileName.Remove(0, InstallDir.Length);
                 else 
                     MessageBox.Show(mk_ResourceManager.GetString("Path_must_be_realtive"), "", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -172,8 +172,8 @@ namespace Keyboard_Remapper
 
             // Missing values default to "". An empty HotKeyFile means no file is active, and the
             // default file under the install directory is opened instead if it exists.
-            ms_InstallDir = Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\Software\DRALEVIO\GarmeVan", "InstallDir", "").ToString();
-            ms_HotkeyFile = Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\Software\DRALEVIO\GarmeVan", "HotKeyFile", "").ToString();
+            ms_InstallDir = Convert.ToString(Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\Software\DRALEVIO\GarmeVan", "InstallDir", ""));
+            ms_HotkeyFile = Convert.ToString(Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\Software\DRALEVIO\GarmeVan", "HotKeyFile", ""));
 
             AddNewKeyRow();
 

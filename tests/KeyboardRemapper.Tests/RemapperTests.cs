@@ -67,6 +67,8 @@ namespace KeyboardRemapper.Tests
                 Assert.Equal(2, Rows(f).Count);
                 Press((Control)Field(lk_Row, "AltChk"), Keys.F9 | Keys.Alt);
                 AssertRow(lk_Row, Keys.F9, false, true, true, 0, "");
+                Press((Control)P(lk_Row, "Control"), Keys.F12);
+                Assert.Equal(new object[] { Keys.F12, false }, new[] { P(lk_Row, "KeyCode"), P(lk_Row, "Windows") });
 
                 ComboBox lk_Function = (ComboBox)Field(lk_Row, "FunctionDrl"), lk_Argument = (ComboBox)Field(lk_Row, "MacroDrp");
                 Assert.True(lk_Argument.Enabled);
