@@ -6,9 +6,9 @@ namespace Keyboard_Remapper
     enum FunctionType
     {
         TextMacro = 0,
-        mapKeyTO = 1,
-        RotateActiveWindowsBybottom = 3,
-        createGarmeVanScriptSENDKEYSEvent = 13,
-        createOpenURLAction = 14
+        MapKeyTo = 1,
+        RotateActiveWindowsByBottom = 3,
+        CreateGarmeVanScriptSendKeysEvent = 13,
+        CreateOpenUrlAction = 14
     }
 }

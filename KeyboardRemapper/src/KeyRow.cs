@@ -123,7 +123,7 @@ namespace Keyboard_Remapper
 
         }
 
-        private void KeyDrp_KeyUp(object sender, KeyEventArgs e)
+        private void KeyTxt_KeyUp(object sender, KeyEventArgs e)
         {
             // Releasing a Windows key while the key box has focus unticks the Windows box again.
             if (KeyTxt == sender)
@@ -133,7 +133,7 @@ namespace Keyboard_Remapper
             }
             e.SuppressKeyPress = true;
         }
-        private void KeyDrp_KeyDown(object sender, KeyEventArgs e)
+        private void KeyTxt_KeyDown(object sender, KeyEventArgs e)
         {
             // Shift, Alt (Menu), Control and left Windows pressed alone are not taken as the key.
             // Pressing Shift before a letter therefore keeps the previous key until the letter
@@ -263,8 +263,8 @@ namespace Keyboard_Remapper
             this.AltChk.Size = new System.Drawing.Size(15, 14); 
             this.AltChk.TabIndex = 1; 
             this.AltChk.UseVisualStyleBackColor = true; 
-            this.AltChk.KeyUp += new KeyEventHandler(KeyDrp_KeyUp);
-            this.AltChk.KeyDown += new KeyEventHandler(KeyDrp_KeyDown);
+            this.AltChk.KeyUp += new KeyEventHandler(KeyTxt_KeyUp);
+            this.AltChk.KeyDown += new KeyEventHandler(KeyTxt_KeyDown);
 
             
             // 
@@ -276,8 +276,8 @@ namespace Keyboard_Remapper
             this.CtrlChk.Size = new System.Drawing.Size(15, 14); 
             this.CtrlChk.TabIndex = 2; 
             this.CtrlChk.UseVisualStyleBackColor = true; 
-            this.CtrlChk.KeyUp += new KeyEventHandler(KeyDrp_KeyUp);
-            this.CtrlChk.KeyDown += new KeyEventHandler(KeyDrp_KeyDown); 
+            this.CtrlChk.KeyUp += new KeyEventHandler(KeyTxt_KeyUp);
+            this.CtrlChk.KeyDown += new KeyEventHandler(KeyTxt_KeyDown); 
             // 
             // ShiftChk 
             // 
@@ -287,8 +287,8 @@ namespace Keyboard_Remapper
             this.ShiftChk.Size = new System.Drawing.Size(15, 14); 
             this.ShiftChk.TabIndex = 3; 
             this.ShiftChk.UseVisualStyleBackColor = true; 
-            this.ShiftChk.KeyUp += new KeyEventHandler(KeyDrp_KeyUp);
-            this.ShiftChk.KeyDown += new KeyEventHandler(KeyDrp_KeyDown);
+            this.ShiftChk.KeyUp += new KeyEventHandler(KeyTxt_KeyUp);
+            this.ShiftChk.KeyDown += new KeyEventHandler(KeyTxt_KeyDown);
             // 
             // WindowsChk 
             // 
@@ -298,8 +298,8 @@ namespace Keyboard_Remapper
             this.WindowsChk.Size = new System.Drawing.Size(15, 14); 
             this.WindowsChk.TabIndex = 4; 
             this.WindowsChk.UseVisualStyleBackColor = true; 
-            this.WindowsChk.KeyUp += new KeyEventHandler(KeyDrp_KeyUp);
-            this.WindowsChk.KeyDown += new KeyEventHandler(KeyDrp_KeyDown); 
+            this.WindowsChk.KeyUp += new KeyEventHandler(KeyTxt_KeyUp);
+            this.WindowsChk.KeyDown += new KeyEventHandler(KeyTxt_KeyDown); 
             // 
             // FunctionDrl 
             // 
@@ -330,11 +330,11 @@ namespace Keyboard_Remapper
             // 
             this.KeyTxt.Text = mk_ResourceManager.GetString("Click_to_assign");             
             this.KeyTxt.Location = new System.Drawing.Point(3, 4); 
-            this.KeyTxt.Name = "KeyDrl"; 
+            this.KeyTxt.Name = "KeyTxt"; 
             this.KeyTxt.Size = new System.Drawing.Size(283, 21); 
             this.KeyTxt.TabIndex = 6; 
-            this.KeyTxt.KeyUp += new KeyEventHandler(KeyDrp_KeyUp);
-            this.KeyTxt.KeyDown += new KeyEventHandler(KeyDrp_KeyDown);
+            this.KeyTxt.KeyUp += new KeyEventHandler(KeyTxt_KeyUp);
+            this.KeyTxt.KeyDown += new KeyEventHandler(KeyTxt_KeyDown);
             // 
             // MacroDrp 
             // 

@@ -43,8 +43,8 @@ namespace Keyboard_Remapper
             this.mapAltF10ToESCToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.scrollShiftTABScrollsDownToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.browserF3NavigatesToHttpwwwgarmevancomToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.scriptingF5FiresMyHotkeyScriptToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.scriptingF4FiresMyHotkeyScriptToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.garmeVanHelpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BottomToolStripPanel = new System.Windows.Forms.ToolStripPanel();
@@ -58,7 +58,7 @@ namespace Keyboard_Remapper
             this.ActivatetoolStripButton = new System.Windows.Forms.ToolStripButton();
             this.DeactivatetoolStripButton = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.HelptoolStripButton = new System.Windows.Forms.ToolStripButton();
             this.mk_ListView = new k_ContainerListView();
             this.KeyCol = new System.Windows.Forms.ColumnHeader();
             this.AltCol = new System.Windows.Forms.ColumnHeader();
@@ -79,7 +79,7 @@ namespace Keyboard_Remapper
             this.Menu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
             this.examplesToolStripMenuItem,
-            this.toolStripMenuItem1});
+            this.helpToolStripMenuItem});
             resources.ApplyResources(this.Menu, "Menu");
             this.Menu.Name = "Menu";
             this.Menu.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.Menu_ItemClicked);
@@ -122,7 +122,7 @@ namespace Keyboard_Remapper
             this.ActivateMenuItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             resources.ApplyResources(this.ActivateMenuItem, "ActivateMenuItem");
             this.ActivateMenuItem.Name = "ActivateMenuItem";
-            this.ActivateMenuItem.Click += new System.EventHandler(this.ActivateMenuItem_Click_1);
+            this.ActivateMenuItem.Click += new System.EventHandler(this.ActivateMenuItem_Click);
             // 
             // toolStripMenuItem3
             // 
@@ -142,7 +142,7 @@ namespace Keyboard_Remapper
             this.mapAltF10ToESCToolStripMenuItem,
             this.scrollShiftTABScrollsDownToolStripMenuItem,
             this.browserF3NavigatesToHttpwwwgarmevancomToolStripMenuItem,
-            this.scriptingF5FiresMyHotkeyScriptToolStripMenuItem});
+            this.scriptingF4FiresMyHotkeyScriptToolStripMenuItem});
             this.examplesToolStripMenuItem.Name = "examplesToolStripMenuItem";
             resources.ApplyResources(this.examplesToolStripMenuItem, "examplesToolStripMenuItem");
             // 
@@ -170,20 +170,20 @@ namespace Keyboard_Remapper
             resources.ApplyResources(this.browserF3NavigatesToHttpwwwgarmevancomToolStripMenuItem, "browserF3NavigatesToHttpwwwgarmevancomToolStripMenuItem");
             this.browserF3NavigatesToHttpwwwgarmevancomToolStripMenuItem.Click += new System.EventHandler(this.browserF3NavigatesToHttpwwwgarmevancomToolStripMenuItem_Click);
             // 
-            // scriptingF5FiresMyHotkeyScriptToolStripMenuItem
+            // scriptingF4FiresMyHotkeyScriptToolStripMenuItem
             // 
-            this.scriptingF5FiresMyHotkeyScriptToolStripMenuItem.Name = "scriptingF5FiresMyHotkeyScriptToolStripMenuItem";
-            resources.ApplyResources(this.scriptingF5FiresMyHotkeyScriptToolStripMenuItem, "scriptingF5FiresMyHotkeyScriptToolStripMenuItem");
-            this.scriptingF5FiresMyHotkeyScriptToolStripMenuItem.Click += new System.EventHandler(this.scriptingF5FiresMyHotkeyScriptToolStripMenuItem_Click);
+            this.scriptingF4FiresMyHotkeyScriptToolStripMenuItem.Name = "scriptingF4FiresMyHotkeyScriptToolStripMenuItem";
+            resources.ApplyResources(this.scriptingF4FiresMyHotkeyScriptToolStripMenuItem, "scriptingF4FiresMyHotkeyScriptToolStripMenuItem");
+            this.scriptingF4FiresMyHotkeyScriptToolStripMenuItem.Click += new System.EventHandler(this.scriptingF4FiresMyHotkeyScriptToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // helpToolStripMenuItem
             // 
-            this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.garmeVanHelpToolStripMenuItem,
             this.aboutToolStripMenuItem});
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            resources.ApplyResources(this.toolStripMenuItem1, "toolStripMenuItem1");
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+            resources.ApplyResources(this.helpToolStripMenuItem, "helpToolStripMenuItem");
+            this.helpToolStripMenuItem.Click += new System.EventHandler(this.helpToolStripMenuItem_Click);
             // 
             // garmeVanHelpToolStripMenuItem
             // 
@@ -237,7 +237,7 @@ namespace Keyboard_Remapper
             this.ActivatetoolStripButton,
             this.DeactivatetoolStripButton,
             this.toolStripSeparator2,
-            this.toolStripButton1});
+            this.HelptoolStripButton});
             this.toolStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
             resources.ApplyResources(this.toolStrip1, "toolStrip1");
             this.toolStrip1.Name = "toolStrip1";
@@ -247,7 +247,7 @@ namespace Keyboard_Remapper
             // 
             resources.ApplyResources(this.SavetoolStripButton, "SavetoolStripButton");
             this.SavetoolStripButton.Name = "SavetoolStripButton";
-            this.SavetoolStripButton.Click += new System.EventHandler(this.SavetoolStripButton_Click_1);
+            this.SavetoolStripButton.Click += new System.EventHandler(this.SavetoolStripButton_Click);
             // 
             // toolStripSeparator1
             // 
@@ -258,7 +258,7 @@ namespace Keyboard_Remapper
             // 
             resources.ApplyResources(this.ActivatetoolStripButton, "ActivatetoolStripButton");
             this.ActivatetoolStripButton.Name = "ActivatetoolStripButton";
-            this.ActivatetoolStripButton.Click += new System.EventHandler(this.ActivatetoolStripButton_Click_1);
+            this.ActivatetoolStripButton.Click += new System.EventHandler(this.ActivatetoolStripButton_Click);
             // 
             // DeactivatetoolStripButton
             // 
@@ -266,7 +266,7 @@ namespace Keyboard_Remapper
             this.DeactivatetoolStripButton.CheckState = System.Windows.Forms.CheckState.Checked;
             resources.ApplyResources(this.DeactivatetoolStripButton, "DeactivatetoolStripButton");
             this.DeactivatetoolStripButton.Name = "DeactivatetoolStripButton";
-            this.DeactivatetoolStripButton.Click += new System.EventHandler(this.DeactivatetoolStripButton_Click_1);
+            this.DeactivatetoolStripButton.Click += new System.EventHandler(this.DeactivatetoolStripButton_Click);
             // 
             // toolStripSeparator2
             // 
@@ -274,11 +274,11 @@ namespace Keyboard_Remapper
             this.toolStripSeparator2.Padding = new System.Windows.Forms.Padding(15, 0, 15, 0);
             resources.ApplyResources(this.toolStripSeparator2, "toolStripSeparator2");
             // 
-            // toolStripButton1
+            // HelptoolStripButton
             // 
-            resources.ApplyResources(this.toolStripButton1, "toolStripButton1");
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            resources.ApplyResources(this.HelptoolStripButton, "HelptoolStripButton");
+            this.HelptoolStripButton.Name = "HelptoolStripButton";
+            this.HelptoolStripButton.Click += new System.EventHandler(this.HelptoolStripButton_Click);
             // 
             // mk_ListView
             // 
@@ -369,7 +369,7 @@ namespace Keyboard_Remapper
         private ToolStripMenuItem saveFileAsToolStripMenuItem;
         private ToolStripMenuItem quitToolStripMenuItem;
         private ToolStripMenuItem examplesToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem helpToolStripMenuItem;
         private ToolStripMenuItem aboutToolStripMenuItem;
         private ToolStripMenuItem garmeVanHelpToolStripMenuItem;
         private ToolStripMenuItem textMacroF5PrintsHelloWorldToolStripMenuItem;
@@ -387,7 +387,7 @@ namespace Keyboard_Remapper
         private ToolStripMenuItem mapAltF10ToESCToolStripMenuItem;
         private ToolStripMenuItem scrollShiftTABScrollsDownToolStripMenuItem;
         private ToolStripMenuItem browserF3NavigatesToHttpwwwgarmevancomToolStripMenuItem;
-        private ToolStripMenuItem scriptingF5FiresMyHotkeyScriptToolStripMenuItem;
+        private ToolStripMenuItem scriptingF4FiresMyHotkeyScriptToolStripMenuItem;
         private ToolStripPanel BottomToolStripPanel;
         private ToolStripPanel TopToolStripPanel;
         private ToolStripPanel RightToolStripPanel;
@@ -410,7 +410,7 @@ namespace Keyboard_Remapper
         /// Active. Its Checked value is the only store for Active.
         /// </summary>
         private ToolStripMenuItem ActivateMenuItem;
-        private ToolStripButton toolStripButton1;
+        private ToolStripButton HelptoolStripButton;
         private ColumnHeader RemoveCol;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripSeparator toolStripSeparator2;

@@ -19,7 +19,7 @@ namespace Keyboard_Remapper
         private System.Resources.ResourceManager mk_ResourceManager = new System.Resources.ResourceManager("Keyboard_Remapper.Strings", typeof(Remapper).Assembly);
 
         #region Vars
-        private bool mi_HasChanged;
+        private bool mb_HasChanged;
         /// <summary>
         /// This path is relative to the install directory and is appended to InstallDir as is, so
         /// InstallDir must end with a backslash.
@@ -95,10 +95,10 @@ namespace Keyboard_Remapper
         /// </summary>
         public bool HasChanged
         {
-            get { return mi_HasChanged; }
+            get { return mb_HasChanged; }
             set
             {
-                mi_HasChanged = value;
+                mb_HasChanged = value;
                 if (Text.EndsWith("*") && value == false) Text = Text.Remove(Text.Length - 1);
                 if (!Text.EndsWith("*") && value == true) Text = Text + "*";
             }
@@ -327,19 +327,19 @@ namespace Keyboard_Remapper
 
                         lk_Row.Function = GetFunctionId(lk_Node);
 
-                        if (lk_Row.Function == (int)FunctionType.createGarmeVanScriptSENDKEYSEvent)
+                        if (lk_Row.Function == (int)FunctionType.CreateGarmeVanScriptSendKeysEvent)
                         {
                             XmlNode lk_KeyNode = lk_Node.SelectSingleNode("name");
                             if (lk_KeyNode != null)
                                 lk_Row.Macro = lk_KeyNode.InnerText;
                         }
-                        if (lk_Row.Function == (int)FunctionType.createOpenURLAction)
+                        if (lk_Row.Function == (int)FunctionType.CreateOpenUrlAction)
                         {
                             XmlNode lk_KeyNode = lk_Node.SelectSingleNode("url");
                             if (lk_KeyNode != null)
                                 lk_Row.Macro = lk_KeyNode.InnerText;
                         }
-                        if (lk_Row.Function == (int)FunctionType.mapKeyTO)
+                        if (lk_Row.Function == (int)FunctionType.MapKeyTo)
                         {
                             // The saver writes n modifier presses, then the target key, then n
                             // releases, so the target is the middle child. With Alt and Ctrl there
@@ -438,8 +438,8 @@ namespace Keyboard_Remapper
         {
             try
             {
-                RegistryKey rigkey = Registry.LocalMachine.OpenSubKey(@"Software\DRALEVIO\GarmeVan");
-                String languageSetup = rigkey.GetValue("LocaleID").ToString();
+                RegistryKey regkey = Registry.LocalMachine.OpenSubKey(@"Software\DRALEVIO\GarmeVan");
+                String languageSetup = regkey.GetValue("LocaleID").ToString();
                 // The help file name uses the LocaleID value. If that file is missing, the English
                 // file is used. Any failure, including a missing key or value, ends in the error
                 // message.
@@ -620,7 +620,7 @@ namespace Keyboard_Remapper
                             }
 
                         }
-                        if (lk_Row.Function == (int)FunctionType.mapKeyTO)
+                        if (lk_Row.Function == (int)FunctionType.MapKeyTo)
                         {
 
                             if (lk_Row.Alt)
@@ -669,14 +669,14 @@ namespace Keyboard_Remapper
                             }
 
                         }
-                        if (lk_Row.Function == (int)FunctionType.createOpenURLAction)
+                        if (lk_Row.Function == (int)FunctionType.CreateOpenUrlAction)
                         {
                             XmlNode lk_KeyNode = lk_Doc.CreateNode(XmlNodeType.Element, "url", "");
                             lk_KeyNode.InnerText = lk_Row.Macro;
                             lk_Node.AppendChild(lk_KeyNode);
 
                         }
-                        if (lk_Row.Function == (int)FunctionType.createGarmeVanScriptSENDKEYSEvent)
+                        if (lk_Row.Function == (int)FunctionType.CreateGarmeVanScriptSendKeysEvent)
                         {
                             XmlNode lk_KeyNode = lk_Doc.CreateNode(XmlNodeType.Element, "name", "");
                             lk_KeyNode.InnerText = lk_Row.Macro;
@@ -805,22 +805,22 @@ namespace Keyboard_Remapper
 
         private void mapAltF10ToESCToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AddExample(Keys.F10, true, false, false, false, (int)FunctionType.mapKeyTO, Keys.Escape, "");
+            AddExample(Keys.F10, true, false, false, false, (int)FunctionType.MapKeyTo, Keys.Escape, "");
         }
 
         private void scrollShiftTABScrollsDownToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AddExample(Keys.Tab, false, false, true, false, (int)FunctionType.RotateActiveWindowsBybottom, "", "");
+            AddExample(Keys.Tab, false, false, true, false, (int)FunctionType.RotateActiveWindowsByBottom, "", "");
         }
 
         private void browserF3NavigatesToHttpwwwgarmevancomToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AddExample(Keys.F3, false, false, false, false, (int)FunctionType.createOpenURLAction, "http://www.kiosk-vendor.example/", "");
+            AddExample(Keys.F3, false, false, false, false, (int)FunctionType.CreateOpenUrlAction, "http://www.kiosk-vendor.example/", "");
         }
 
-        private void scriptingF5FiresMyHotkeyScriptToolStripMenuItem_Click(object sender, EventArgs e)
+        private void scriptingF4FiresMyHotkeyScriptToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AddExample(Keys.F4, false, false, false, false, (int)FunctionType.createGarmeVanScriptSENDKEYSEvent, "MyHotKey", "");
+            AddExample(Keys.F4, false, false, false, false, (int)FunctionType.CreateGarmeVanScriptSendKeysEvent, "MyHotKey", "");
         }
 
 
@@ -843,7 +843,7 @@ namespace Keyboard_Remapper
 
 
 
-        private void ActivatetoolStripButton_Click_1(object sender, EventArgs e)
+        private void ActivatetoolStripButton_Click(object sender, EventArgs e)
         {
             // The message shows the resulting state. This can still be inactive if the user
             // declined to save when asked.
@@ -855,7 +855,7 @@ namespace Keyboard_Remapper
             ShowActiveMessage();
         }
 
-        private void DeactivatetoolStripButton_Click_1(object sender, EventArgs e)
+        private void DeactivatetoolStripButton_Click(object sender, EventArgs e)
         {
             if (Active == true)
             {
@@ -872,7 +872,7 @@ namespace Keyboard_Remapper
 
 
 
-        private void SavetoolStripButton_Click_1(object sender, EventArgs e)
+        private void SavetoolStripButton_Click(object sender, EventArgs e)
         {
             if (String.IsNullOrEmpty(CurrentFile))
             {
@@ -890,12 +890,7 @@ namespace Keyboard_Remapper
             lk_Frm.Visible = true;
         }
 
-        private void ActivateMenuItem_Click_1(object sender, EventArgs e)
-        {
-            Active = ActivateMenuItem.Checked;
-        }
-
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void HelptoolStripButton_Click(object sender, EventArgs e)
         {
             ShowHelp();
         }
@@ -925,7 +920,7 @@ namespace Keyboard_Remapper
 
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
         }

@@ -9,7 +9,7 @@ namespace Keyboard_Remapper
     class k_ListViewContainerSubItem : ListViewItem.ListViewSubItem
     {
         protected Control mk_Control;
-        public Rectangle OrginialBounds = new Rectangle();
+        public Rectangle OriginalBounds = new Rectangle();
 
         public k_ListViewContainerSubItem(Control ak_Control)
         {

@@ -259,7 +259,7 @@ namespace KeyboardRemapper.Tests
             s.Set("LocaleID", "1031");
             s.Run(f =>
             {
-                Click(f, "toolStripButton1");
+                Click(f, "HelptoolStripButton");
                 Assert.True(Started("1031"));
                 s.Set("LocaleID", "1036");
                 Click(f, "garmeVanHelpToolStripMenuItem");
