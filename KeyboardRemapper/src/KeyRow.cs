@@ -229,7 +229,7 @@ namespace Keyboard_Remapper
             {
                 // The implicit conversion wraps the key, so the box shows its layout-specific
                 // name.
-                MacroObject = (Keys)e.KeyCode;
+                MacroObject = e.KeyCode;
                 e.Handled = true;
                 e.SuppressKeyPress = true;
             }

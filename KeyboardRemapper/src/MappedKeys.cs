@@ -37,7 +37,6 @@ namespace Keyboard_Remapper
         static MappedKeys()
         {
             mk_Mapping = new Dictionary<string, string>();
-            System.Resources.ResourceManager mk_ResourceManager = new System.Resources.ResourceManager("Keyboard_Remapper.Strings", typeof(Remapper).Assembly);
             //Keycode is the same in all languages
             mk_Mapping.Add(Keys.D0.ToString(),"0");
             mk_Mapping.Add(Keys.D1.ToString(),"1");
@@ -89,8 +88,6 @@ namespace Keyboard_Remapper
         public override string ToString()
         {            
             string ls_Value = string.Empty;            
-            KeysConverter mk_Converter = new KeysConverter();
-            TextBox mk_Text = new TextBox();
             
             // A layout entry wins over a plain one. E.g. Oem1 shows "Ü" under "German", ";" under
             // "US", and "Oem1" under any other layout. D5 shows "5" everywhere.

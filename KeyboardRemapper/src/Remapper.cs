@@ -346,7 +346,7 @@ namespace Keyboard_Remapper
                             // are 5 children, and 5 / 2 = 2 picks the target.
                             XmlNode lk_KeyNode = lk_Node.ChildNodes[lk_Node.ChildNodes.Count / 2];
                             if (lk_KeyNode.Attributes["vkey"] != null)
-                                lk_Row.MacroObject = (MappedKeys)Int32.Parse(lk_KeyNode.Attributes["vkey"].Value);
+                                lk_Row.MacroObject = Int32.Parse(lk_KeyNode.Attributes["vkey"].Value);
                         }
                         if (lk_Row.Function == (int)FunctionType.TextMacro)
                         {
@@ -550,7 +550,7 @@ namespace Keyboard_Remapper
             {
                 lk_Row = lk_Item as KeyRow;
 
-                if (lk_Row != null && lk_Row != null)
+                if (lk_Row != null)
                 {
                     XmlNode lk_Node = lk_Doc.CreateNode(XmlNodeType.Element, "hotkey", "");
                     // Rows with key code 0 are not written, so the trailing empty row never
@@ -646,7 +646,7 @@ namespace Keyboard_Remapper
                             // The target key is written without a pressed attribute, between equal
                             // numbers of presses and releases, so LoadXml finds it at
                             // ChildNodes.Count / 2.
-                            AppendKeyNode(lk_Doc, lk_Node, (int)lk_Row.MacroObject, "none");
+                            AppendKeyNode(lk_Doc, lk_Node, lk_Row.MacroObject, "none");
 
                             if (lk_Row.Windows)
                             {
@@ -799,7 +799,7 @@ namespace Keyboard_Remapper
             KeyRow lk_Row = mk_ListView.Items[mk_ListView.Items.Count - 2] as KeyRow;
             if (lk_Row != null)
             {
-                lk_Row.MacroObject = (MappedKeys)ak_MapKey;
+                lk_Row.MacroObject = ak_MapKey;
             }
         }
 
