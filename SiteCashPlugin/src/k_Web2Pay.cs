@@ -116,7 +116,7 @@ namespace SiteCashPlugin {
 		{
 			if ( null == mk_LogFile ) return;  
 			object dummy = null;
-			mk_LogFile.Write((short)2112, ar_LogLevel, "CreditCard", "Web2Pay: " + as_Message, ref dummy);
+			mk_LogFile.Write(2112, ar_LogLevel, "CreditCard", "Web2Pay: " + as_Message, ref dummy);
 		}
 
 		private void QueueTransaction(k_Transaction ak_Transaction)

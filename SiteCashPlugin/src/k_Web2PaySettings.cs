@@ -45,40 +45,40 @@ namespace SiteCashPlugin {
 				string strBoolValue;
 				switch(child.nodeName){
 					case "merchant-id":
-						this.ms_MerchantId = ((object)child.nodeTypedValue).ToString();
+						this.ms_MerchantId = child.nodeTypedValue.ToString();
 						break;
 					case "validation-code":
-						this.ms_ValidationCode = ((object)child.nodeTypedValue).ToString();
+						this.ms_ValidationCode = child.nodeTypedValue.ToString();
 						break;
 					case "american-express":
-						strBoolValue = ((object)child.nodeTypedValue).ToString();
+						strBoolValue = child.nodeTypedValue.ToString();
 						this.mb_Amex = Boolean.Parse(strBoolValue);
 						break;
 					case "visa":
-						strBoolValue = ((object)child.nodeTypedValue).ToString();
+						strBoolValue = child.nodeTypedValue.ToString();
 						this.mb_Visa = Boolean.Parse(strBoolValue);
 						break;
 						// diners
 					case "dinersclub":
-						strBoolValue = ((object)child.nodeTypedValue).ToString();
+						strBoolValue = child.nodeTypedValue.ToString();
 						this.mb_DinersClub = Boolean.Parse(strBoolValue);
 						break;
 					case "mastercard":
-						strBoolValue = ((object)child.nodeTypedValue).ToString();
+						strBoolValue = child.nodeTypedValue.ToString();
 						this.mb_MasterCard = Boolean.Parse(strBoolValue);
 						break;
 					case "dancard":
-						strBoolValue = ((object)child.nodeTypedValue).ToString();
+						strBoolValue = child.nodeTypedValue.ToString();
 						this.mb_DanCard = Boolean.Parse(strBoolValue);
 						break;
 				case "merchant-cat-enabled":
 						{
-							strBoolValue = ((object)child.nodeTypedValue).ToString();
+							strBoolValue = child.nodeTypedValue.ToString();
 							mb_MerchantCategoryEnabled = Boolean.Parse(strBoolValue);
 						}
 						break;
 					case "merchant-cat":
-						this.ms_MerchantCategory = ((object)child.nodeTypedValue).ToString();
+						this.ms_MerchantCategory = child.nodeTypedValue.ToString();
 						break;
 				}
 			}
