@@ -83,12 +83,12 @@ namespace SiteCashLib {
         }
         
         /// <summary>
-        /// The parameters a and b are passed through to the handler unchanged and are not inspected
-        /// here.
+        /// The parameters transId and ab_Success are passed through to the handler unchanged and
+        /// are not inspected here.
         /// </summary>
-        public void OnPullRequestCompleted(int a, bool b) {
+        public void OnPullRequestCompleted(int transId, bool ab_Success) {
             if ((this.m_OnPullRequestCompletedDelegate != null)) {
-                this.m_OnPullRequestCompletedDelegate(a, b);
+                this.m_OnPullRequestCompletedDelegate(transId, ab_Success);
                 return;
             }
         }
@@ -139,16 +139,16 @@ namespace SiteCashLib {
         /// The object and decimal arguments are forwarded as received; a null object or a zero
         /// amount is passed on the same as any other value.
         /// </summary>
-        public void OnEscrowed(object a, decimal b) {
+        public void OnEscrowed(object ak_DevInfoAdapter_, decimal acy_Amount) {
             if ((this.m_OnEscrowedDelegate != null)) {
-                this.m_OnEscrowedDelegate(a, b);
+                this.m_OnEscrowedDelegate(ak_DevInfoAdapter_, acy_Amount);
                 return;
             }
         }
         
-        public void OnInpayment(object a, decimal b) {
+        public void OnInpayment(object ak_DevInfoAdapter_, decimal acy_Amount) {
             if ((this.m_OnInpaymentDelegate != null)) {
-                this.m_OnInpaymentDelegate(a, b);
+                this.m_OnInpaymentDelegate(ak_DevInfoAdapter_, acy_Amount);
                 return;
             }
         }
@@ -156,9 +156,9 @@ namespace SiteCashLib {
         /// <summary>
         /// Only a single object argument is forwarded; no amount accompanies a failed payment.
         /// </summary>
-        public void OnInpaymentFailed(object a) {
+        public void OnInpaymentFailed(object ak_DevInfoAdapter_) {
             if ((this.m_OnInpaymentFailedDelegate != null)) {
-                this.m_OnInpaymentFailedDelegate(a);
+                this.m_OnInpaymentFailedDelegate(ak_DevInfoAdapter_);
                 return;
             }
         }
