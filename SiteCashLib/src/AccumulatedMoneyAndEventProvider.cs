@@ -196,7 +196,7 @@ namespace SiteCashLib
             // m_ConnectionPoint then stays null, so this add fails and the next add tries Init
             // again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp0, out tmp);
-            this.m_ConnectionPoint = ((IConnectionPoint)(tmp));
+            this.m_ConnectionPoint = tmp;
             // A fresh list is correct here because Init only runs while the connection point is
             // null, and the list is null at exactly those times.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
