@@ -171,11 +171,11 @@ namespace SiteCashLib
         /// </summary>
         private void Init()
         {
-            IConnectionPoint tmp = default(IConnectionPoint);
+            IConnectionPoint connectionPoint = default(IConnectionPoint);
             // This Guid is the id of the outgoing event interface. FindConnectionPoint matches on
             // it exactly, so it must equal the id the container exposes, or the lookup fails and
             // no event can be subscribed.
-            System.Guid tmp0 = new System.Guid(new byte[] {
+            System.Guid eventInterfaceId = new System.Guid(new byte[] {
                         9,
                         169,
                         51,
@@ -195,8 +195,8 @@ namespace SiteCashLib
             // Through the ComTypes declaration, a failing HRESULT surfaces as a COMException.
             // m_ConnectionPoint then stays null, so this add fails and the next add tries Init
             // again.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp0, out tmp);
-            this.m_ConnectionPoint = tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             // A fresh list is correct here because Init only runs while the connection point is
             // null, and the list is null at exactly those times.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
