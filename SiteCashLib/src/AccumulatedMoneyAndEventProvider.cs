@@ -1112,5 +1112,3 @@ namespace SiteCashLib
         }
     }
 }
-
-#pragma warning restore 1591
