@@ -23,16 +23,16 @@ namespace CreditCardLib
 
         private void Init()
         {
-            IConnectionPoint tmp = null;
+            IConnectionPoint cp = null;
             // These sixteen bytes form the GUID of the event interface whose connection point is
             // looked up. They must match the source interface the device exposes, or no events
             // arrive.
-            Guid tmp2 = new Guid(new byte[] { 0x37, 0x69, 0x9d, 0x6a, 0xdd, 0xdd, 0x8b, 0x4f, 0xac, 0x48, 0xe5, 0x8c, 0xcf, 0x31, 0x35, 0x8a });
+            Guid guid = new Guid(new byte[] { 0x37, 0x69, 0x9d, 0x6a, 0xdd, 0xdd, 0x8b, 0x4f, 0xac, 0x48, 0xe5, 0x8c, 0xcf, 0x31, 0x35, 0x8a });
             // The COM interop declaration of FindConnectionPoint returns void. If the container
             // has no connection point for this GUID, the failed HRESULT is thrown as an exception,
             // and the sink list below is not replaced.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
+            m_ConnectionPoint = (IConnectionPoint)cp;
             // Init runs only while m_ConnectionPoint is null: on the first add, or after the last
             // sink was removed. Both fields are therefore always reset together.
             m_aEventSinkHelpers = new ArrayList();
@@ -55,16 +55,16 @@ namespace CreditCardLib
                     // for the same event. The device therefore calls back once per subscribed
                     // delegate. Only the delegate field for this event is set on the helper; the
                     // others stay null.
-                    _ISiteCashMonetaryDeviceEvents_SinkHelper tmp = new _ISiteCashMonetaryDeviceEvents_SinkHelper();
-                    int tmp2 = 0;
+                    _ISiteCashMonetaryDeviceEvents_SinkHelper sinkHelper = new _ISiteCashMonetaryDeviceEvents_SinkHelper();
+                    int cookie = 0;
                     // Advise comes before the delegate is stored and the helper is listed. If
                     // Advise throws, nothing is added, and the finally block still releases the
                     // lock.
-                    m_ConnectionPoint.Advise(tmp, out tmp2);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     // The cookie is kept so that remove can Unadvise exactly this sink.
-                    tmp.m_dwCookie = tmp2;
-                    tmp.m_OnInpaymentDelegate = value;
-                    m_aEventSinkHelpers.Add(tmp);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnInpaymentDelegate = value;
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -82,24 +82,24 @@ namespace CreditCardLib
                     {
                         // The count is captured before removal, so a value of 1 here means the
                         // list held only the sink being removed.
-                        int numALen = m_aEventSinkHelpers.Count;
-                        for (int num = 0; num < numALen; num++)
+                        int count = m_aEventSinkHelpers.Count;
+                        for (int index = 0; index < count; index++)
                         {
-                            _ISiteCashMonetaryDeviceEvents_SinkHelper tmp = (_ISiteCashMonetaryDeviceEvents_SinkHelper)m_aEventSinkHelpers[num];
+                            _ISiteCashMonetaryDeviceEvents_SinkHelper sinkHelper = (_ISiteCashMonetaryDeviceEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Delegates match by Equals, meaning the same target and method. Only
                             // the first match is removed, so a handler added twice needs two
                             // removes. A handler that was never added is ignored.
-                            if (tmp.m_OnInpaymentDelegate != null && tmp.m_OnInpaymentDelegate.Equals(value))
+                            if (sinkHelper.m_OnInpaymentDelegate != null && sinkHelper.m_OnInpaymentDelegate.Equals(value))
                             {
                                 // The break right after RemoveAt keeps the loop from reading an
                                 // index that has shifted down by one.
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // When the removed sink was the only one, the connection point is
                                 // released and both fields are nulled. The next add then calls
                                 // Init again and fetches a fresh connection point. The container
                                 // reference from the constructor is kept for that purpose.
-                                if (numALen <= 1)
+                                if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -128,12 +128,12 @@ namespace CreditCardLib
                     {
                         Init();
                     }
-                    _ISiteCashMonetaryDeviceEvents_SinkHelper tmp = new _ISiteCashMonetaryDeviceEvents_SinkHelper();
-                    int tmp2 = 0;
-                    m_ConnectionPoint.Advise(tmp, out tmp2);
-                    tmp.m_dwCookie = tmp2;
-                    tmp.m_OnOutpaymentDelegate = value;
-                    m_aEventSinkHelpers.Add(tmp);
+                    _ISiteCashMonetaryDeviceEvents_SinkHelper sinkHelper = new _ISiteCashMonetaryDeviceEvents_SinkHelper();
+                    int cookie = 0;
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnOutpaymentDelegate = value;
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -147,15 +147,15 @@ namespace CreditCardLib
                 {
                     if (m_aEventSinkHelpers != null)
                     {
-                        int numALen = m_aEventSinkHelpers.Count;
-                        for (int num = 0; num < numALen; num++)
+                        int count = m_aEventSinkHelpers.Count;
+                        for (int index = 0; index < count; index++)
                         {
-                            _ISiteCashMonetaryDeviceEvents_SinkHelper tmp = (_ISiteCashMonetaryDeviceEvents_SinkHelper)m_aEventSinkHelpers[num];
-                            if (tmp.m_OnOutpaymentDelegate != null && tmp.m_OnOutpaymentDelegate.Equals(value))
+                            _ISiteCashMonetaryDeviceEvents_SinkHelper sinkHelper = (_ISiteCashMonetaryDeviceEvents_SinkHelper)m_aEventSinkHelpers[index];
+                            if (sinkHelper.m_OnOutpaymentDelegate != null && sinkHelper.m_OnOutpaymentDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
-                                if (numALen <= 1)
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -184,12 +184,12 @@ namespace CreditCardLib
                     {
                         Init();
                     }
-                    _ISiteCashMonetaryDeviceEvents_SinkHelper tmp = new _ISiteCashMonetaryDeviceEvents_SinkHelper();
-                    int tmp2 = 0;
-                    m_ConnectionPoint.Advise(tmp, out tmp2);
-                    tmp.m_dwCookie = tmp2;
-                    tmp.m_OnInpaymentFailedDelegate = value;
-                    m_aEventSinkHelpers.Add(tmp);
+                    _ISiteCashMonetaryDeviceEvents_SinkHelper sinkHelper = new _ISiteCashMonetaryDeviceEvents_SinkHelper();
+                    int cookie = 0;
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnInpaymentFailedDelegate = value;
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -203,15 +203,15 @@ namespace CreditCardLib
                 {
                     if (m_aEventSinkHelpers != null)
                     {
-                        int numALen = m_aEventSinkHelpers.Count;
-                        for (int num = 0; num < numALen; num++)
+                        int count = m_aEventSinkHelpers.Count;
+                        for (int index = 0; index < count; index++)
                         {
-                            _ISiteCashMonetaryDeviceEvents_SinkHelper tmp = (_ISiteCashMonetaryDeviceEvents_SinkHelper)m_aEventSinkHelpers[num];
-                            if (tmp.m_OnInpaymentFailedDelegate != null && tmp.m_OnInpaymentFailedDelegate.Equals(value))
+                            _ISiteCashMonetaryDeviceEvents_SinkHelper sinkHelper = (_ISiteCashMonetaryDeviceEvents_SinkHelper)m_aEventSinkHelpers[index];
+                            if (sinkHelper.m_OnInpaymentFailedDelegate != null && sinkHelper.m_OnInpaymentFailedDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
-                                if (numALen <= 1)
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -240,12 +240,12 @@ namespace CreditCardLib
                     {
                         Init();
                     }
-                    _ISiteCashMonetaryDeviceEvents_SinkHelper tmp = new _ISiteCashMonetaryDeviceEvents_SinkHelper();
-                    int tmp2 = 0;
-                    m_ConnectionPoint.Advise(tmp, out tmp2);
-                    tmp.m_dwCookie = tmp2;
-                    tmp.m_OnPullMoneyChangeDelegate = value;
-                    m_aEventSinkHelpers.Add(tmp);
+                    _ISiteCashMonetaryDeviceEvents_SinkHelper sinkHelper = new _ISiteCashMonetaryDeviceEvents_SinkHelper();
+                    int cookie = 0;
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnPullMoneyChangeDelegate = value;
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -259,15 +259,15 @@ namespace CreditCardLib
                 {
                     if (m_aEventSinkHelpers != null)
                     {
-                        int numALen = m_aEventSinkHelpers.Count;
-                        for (int num = 0; num < numALen; num++)
+                        int count = m_aEventSinkHelpers.Count;
+                        for (int index = 0; index < count; index++)
                         {
-                            _ISiteCashMonetaryDeviceEvents_SinkHelper tmp = (_ISiteCashMonetaryDeviceEvents_SinkHelper)m_aEventSinkHelpers[num];
-                            if (tmp.m_OnPullMoneyChangeDelegate != null && tmp.m_OnPullMoneyChangeDelegate.Equals(value))
+                            _ISiteCashMonetaryDeviceEvents_SinkHelper sinkHelper = (_ISiteCashMonetaryDeviceEvents_SinkHelper)m_aEventSinkHelpers[index];
+                            if (sinkHelper.m_OnPullMoneyChangeDelegate != null && sinkHelper.m_OnPullMoneyChangeDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
-                                if (numALen <= 1)
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -296,12 +296,12 @@ namespace CreditCardLib
                     {
                         Init();
                     }
-                    _ISiteCashMonetaryDeviceEvents_SinkHelper tmp = new _ISiteCashMonetaryDeviceEvents_SinkHelper();
-                    int tmp2 = 0;
-                    m_ConnectionPoint.Advise(tmp, out tmp2);
-                    tmp.m_dwCookie = tmp2;
-                    tmp.m_OnBalanceChangedDelegate = value;
-                    m_aEventSinkHelpers.Add(tmp);
+                    _ISiteCashMonetaryDeviceEvents_SinkHelper sinkHelper = new _ISiteCashMonetaryDeviceEvents_SinkHelper();
+                    int cookie = 0;
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnBalanceChangedDelegate = value;
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -315,15 +315,15 @@ namespace CreditCardLib
                 {
                     if (m_aEventSinkHelpers != null)
                     {
-                        int numALen = m_aEventSinkHelpers.Count;
-                        for (int num = 0; num < numALen; num++)
+                        int count = m_aEventSinkHelpers.Count;
+                        for (int index = 0; index < count; index++)
                         {
-                            _ISiteCashMonetaryDeviceEvents_SinkHelper tmp = (_ISiteCashMonetaryDeviceEvents_SinkHelper)m_aEventSinkHelpers[num];
-                            if (tmp.m_OnBalanceChangedDelegate != null && tmp.m_OnBalanceChangedDelegate.Equals(value))
+                            _ISiteCashMonetaryDeviceEvents_SinkHelper sinkHelper = (_ISiteCashMonetaryDeviceEvents_SinkHelper)m_aEventSinkHelpers[index];
+                            if (sinkHelper.m_OnBalanceChangedDelegate != null && sinkHelper.m_OnBalanceChangedDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
-                                if (numALen <= 1)
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;

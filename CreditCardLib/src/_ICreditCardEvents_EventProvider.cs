@@ -127,13 +127,13 @@ internal sealed partial class _ICreditCardEvents_EventProvider : _ICreditCardEve
         return;
       do
       {
-        _ICreditCardEvents_SinkHelper aeventSinkHelper = (_ICreditCardEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+        _ICreditCardEvents_SinkHelper sinkHelper = (_ICreditCardEvents_SinkHelper) this.m_aEventSinkHelpers[index];
         // Only the card-swiped delegates are compared, so removing this handler does not touch
         // subscriptions of other events sharing the same list.
-        if (aeventSinkHelper.m_OnCardSwipedDelegate != null && aeventSinkHelper.m_OnCardSwipedDelegate.Equals((object) NewSinkDelegate))
+        if (sinkHelper.m_OnCardSwipedDelegate != null && sinkHelper.m_OnCardSwipedDelegate.Equals((object) NewSinkDelegate))
         {
           this.m_aEventSinkHelpers.RemoveAt(index);
-          this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+          this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
           // count was read before RemoveAt. When it was 1, no helper of any event remains, so the
           // COM connection point is released and Init must run again.
           if (count <= 1)
@@ -192,12 +192,12 @@ internal sealed partial class _ICreditCardEvents_EventProvider : _ICreditCardEve
         return;
       do
       {
-        _ICreditCardEvents_SinkHelper aeventSinkHelper = (_ICreditCardEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+        _ICreditCardEvents_SinkHelper sinkHelper = (_ICreditCardEvents_SinkHelper) this.m_aEventSinkHelpers[index];
         // If the handler was added more than once, each call removes only the first copy.
-        if (aeventSinkHelper.m_OnTransactionBeginDelegate != null && aeventSinkHelper.m_OnTransactionBeginDelegate.Equals((object) NewSinkDelegate))
+        if (sinkHelper.m_OnTransactionBeginDelegate != null && sinkHelper.m_OnTransactionBeginDelegate.Equals((object) NewSinkDelegate))
         {
           this.m_aEventSinkHelpers.RemoveAt(index);
-          this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+          this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
           if (count <= 1)
           {
             Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
@@ -250,11 +250,11 @@ internal sealed partial class _ICreditCardEvents_EventProvider : _ICreditCardEve
         return;
       do
       {
-        _ICreditCardEvents_SinkHelper aeventSinkHelper = (_ICreditCardEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-        if (aeventSinkHelper.m_OnTransactionCompleteDelegate != null && aeventSinkHelper.m_OnTransactionCompleteDelegate.Equals((object) NewSinkDelegate))
+        _ICreditCardEvents_SinkHelper sinkHelper = (_ICreditCardEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+        if (sinkHelper.m_OnTransactionCompleteDelegate != null && sinkHelper.m_OnTransactionCompleteDelegate.Equals((object) NewSinkDelegate))
         {
           this.m_aEventSinkHelpers.RemoveAt(index);
-          this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+          this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
           if (count <= 1)
           {
             Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
@@ -307,11 +307,11 @@ internal sealed partial class _ICreditCardEvents_EventProvider : _ICreditCardEve
         return;
       do
       {
-        _ICreditCardEvents_SinkHelper aeventSinkHelper = (_ICreditCardEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-        if (aeventSinkHelper.m_OnProgressChangeDelegate != null && aeventSinkHelper.m_OnProgressChangeDelegate.Equals((object) NewSinkDelegate))
+        _ICreditCardEvents_SinkHelper sinkHelper = (_ICreditCardEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+        if (sinkHelper.m_OnProgressChangeDelegate != null && sinkHelper.m_OnProgressChangeDelegate.Equals((object) NewSinkDelegate))
         {
           this.m_aEventSinkHelpers.RemoveAt(index);
-          this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+          this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
           if (count <= 1)
           {
             Marshal.ReleaseComObject((object) this.m_ConnectionPoint);

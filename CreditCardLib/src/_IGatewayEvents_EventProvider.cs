@@ -115,13 +115,13 @@ internal sealed partial class _IGatewayEvents_EventProvider : _IGatewayEvents_Ev
         return;
       do
       {
-        _IGatewayEvents_SinkHelper aeventSinkHelper = (_IGatewayEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+        _IGatewayEvents_SinkHelper sinkHelper = (_IGatewayEvents_SinkHelper) this.m_aEventSinkHelpers[index];
         // Matches by delegate equality, so a separately created delegate for the same method and
         // target removes the original.
-        if (aeventSinkHelper.m_OnTransactionCompleteDelegate != null && aeventSinkHelper.m_OnTransactionCompleteDelegate.Equals((object) NewSinkDelegate))
+        if (sinkHelper.m_OnTransactionCompleteDelegate != null && sinkHelper.m_OnTransactionCompleteDelegate.Equals((object) NewSinkDelegate))
         {
           this.m_aEventSinkHelpers.RemoveAt(index);
-          this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+          this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
           // count is the size before removal. A value of 1 means no subscription to any gateway
           // event remains, so the connection point is released.
           if (count <= 1)
@@ -176,11 +176,11 @@ internal sealed partial class _IGatewayEvents_EventProvider : _IGatewayEvents_Ev
         return;
       do
       {
-        _IGatewayEvents_SinkHelper aeventSinkHelper = (_IGatewayEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-        if (aeventSinkHelper.m_OnProgressChangeDelegate != null && aeventSinkHelper.m_OnProgressChangeDelegate.Equals((object) NewSinkDelegate))
+        _IGatewayEvents_SinkHelper sinkHelper = (_IGatewayEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+        if (sinkHelper.m_OnProgressChangeDelegate != null && sinkHelper.m_OnProgressChangeDelegate.Equals((object) NewSinkDelegate))
         {
           this.m_aEventSinkHelpers.RemoveAt(index);
-          this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+          this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
           if (count <= 1)
           {
             Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
@@ -233,12 +233,12 @@ internal sealed partial class _IGatewayEvents_EventProvider : _IGatewayEvents_Ev
         return;
       do
       {
-        _IGatewayEvents_SinkHelper aeventSinkHelper = (_IGatewayEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+        _IGatewayEvents_SinkHelper sinkHelper = (_IGatewayEvents_SinkHelper) this.m_aEventSinkHelpers[index];
         // Removing a handler that was never added leaves the list and the connection unchanged.
-        if (aeventSinkHelper.m_OnOutpaymentDelegate != null && aeventSinkHelper.m_OnOutpaymentDelegate.Equals((object) NewSinkDelegate))
+        if (sinkHelper.m_OnOutpaymentDelegate != null && sinkHelper.m_OnOutpaymentDelegate.Equals((object) NewSinkDelegate))
         {
           this.m_aEventSinkHelpers.RemoveAt(index);
-          this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+          this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
           if (count <= 1)
           {
             Marshal.ReleaseComObject((object) this.m_ConnectionPoint);

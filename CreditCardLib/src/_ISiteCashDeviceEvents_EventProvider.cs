@@ -106,13 +106,13 @@ internal sealed partial class _ISiteCashDeviceEvents_EventProvider : _ISiteCashD
         return;
       do
       {
-        _ISiteCashDeviceEvents_SinkHelper aeventSinkHelper = (_ISiteCashDeviceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+        _ISiteCashDeviceEvents_SinkHelper sinkHelper = (_ISiteCashDeviceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
         // Delegate equality means the same target and method. Only the first matching helper is
         // removed, so a handler added twice needs two removals.
-        if (aeventSinkHelper.m_OnStatusChangeDelegate != null && aeventSinkHelper.m_OnStatusChangeDelegate.Equals((object) NewSinkDelegate))
+        if (sinkHelper.m_OnStatusChangeDelegate != null && sinkHelper.m_OnStatusChangeDelegate.Equals((object) NewSinkDelegate))
         {
           this.m_aEventSinkHelpers.RemoveAt(index);
-          this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+          this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
           // count is the size before RemoveAt, so 1 means the list is now empty. The connection
           // point is released, and the next add runs Init again.
           if (count <= 1)
@@ -167,11 +167,11 @@ internal sealed partial class _ISiteCashDeviceEvents_EventProvider : _ISiteCashD
         return;
       do
       {
-        _ISiteCashDeviceEvents_SinkHelper aeventSinkHelper = (_ISiteCashDeviceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-        if (aeventSinkHelper.m_OnNewSessionSettingsAvailableDelegate != null && aeventSinkHelper.m_OnNewSessionSettingsAvailableDelegate.Equals((object) NewSinkDelegate))
+        _ISiteCashDeviceEvents_SinkHelper sinkHelper = (_ISiteCashDeviceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+        if (sinkHelper.m_OnNewSessionSettingsAvailableDelegate != null && sinkHelper.m_OnNewSessionSettingsAvailableDelegate.Equals((object) NewSinkDelegate))
         {
           this.m_aEventSinkHelpers.RemoveAt(index);
-          this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+          this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
           if (count <= 1)
           {
             Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
