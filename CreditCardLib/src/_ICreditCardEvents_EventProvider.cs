@@ -27,31 +27,31 @@ public sealed class _ICreditCardEvents_SinkHelper : _ICreditCardEvents
   /// With no handler the caller gets false. Otherwise the handler's result is returned to the COM
   /// caller unchanged.
   /// </summary>
-  public bool OnCardSwiped(object Track1)
+  public bool OnCardSwiped(object pCardInfo)
   {
-    return this.m_OnCardSwipedDelegate != null && this.m_OnCardSwipedDelegate(Track1);
+    return this.m_OnCardSwipedDelegate != null && this.m_OnCardSwipedDelegate(pCardInfo);
   }
 
-  public void OnTransactionBegin(int Reservation, object Accounting, Decimal Amount)
+  public void OnTransactionBegin(int TransID, object pCardInfo, Decimal Amount)
   {
     if (this.m_OnTransactionBeginDelegate != null)
-      this.m_OnTransactionBeginDelegate(Reservation, Accounting, Amount);
+      this.m_OnTransactionBeginDelegate(TransID, pCardInfo, Amount);
     else
       return;
   }
 
-  public void OnTransactionComplete(int Reservation, string TransactionId, int Status)
+  public void OnTransactionComplete(int TransID, string ErrorTxt, int Result)
   {
     if (this.m_OnTransactionCompleteDelegate != null)
-      this.m_OnTransactionCompleteDelegate(Reservation, TransactionId, Status);
+      this.m_OnTransactionCompleteDelegate(TransID, ErrorTxt, Result);
     else
       return;
   }
 
-  public void OnProgressChange(int Reservation, int ProgressCode, int TimeRemaining, string Description)
+  public void OnProgressChange(int lTransID, int lCur, int lMax, string sStatusTxt)
   {
     if (this.m_OnProgressChangeDelegate != null)
-      this.m_OnProgressChangeDelegate(Reservation, ProgressCode, TimeRemaining, Description);
+      this.m_OnProgressChangeDelegate(lTransID, lCur, lMax, sStatusTxt);
     else
       return;
   }

@@ -25,18 +25,18 @@ public sealed class _IGatewayEvents_SinkHelper : _IGatewayEvents
   /// <summary>
   /// Arguments pass to the handler as received. Nothing is checked or converted here.
   /// </summary>
-  public void OnTransactionComplete(int Type, object AuthTrack2, string AuthId, Decimal Amount, int Status)
+  public void OnTransactionComplete(int lTransID, object pCreditCardInfo, string ErrorTxt, Decimal cyAmount, int hResult)
   {
     if (this.m_OnTransactionCompleteDelegate != null)
-      this.m_OnTransactionCompleteDelegate(Type, AuthTrack2, AuthId, Amount, Status);
+      this.m_OnTransactionCompleteDelegate(lTransID, pCreditCardInfo, ErrorTxt, cyAmount, hResult);
     else
       return;
   }
 
-  public void OnProgressChange(int ProgressCode, int TimeRemaining, int Flags, string Description)
+  public void OnProgressChange(int lTransID, int lCur, int lMax, string sStatusTxt)
   {
     if (this.m_OnProgressChangeDelegate != null)
-      this.m_OnProgressChangeDelegate(ProgressCode, TimeRemaining, Flags, Description);
+      this.m_OnProgressChangeDelegate(lTransID, lCur, lMax, sStatusTxt);
     else
       return;
   }
