@@ -10,7 +10,7 @@ namespace CreditCardLib
 	/// </summary>
 	[Guid("B21932C0-2FE9-4202-8381-AC6A85A5A3F3")]
 	[ComImport]
-	[TypeLibType((short)4160)]
+	[TypeLibType(4160)]
 	public interface ICreditCard3 : ICreditCard2
 	{
 		/// <summary>
@@ -84,7 +84,7 @@ namespace CreditCardLib
 	/// </summary>
 	[ComImport]
 	[Guid("80C447C5-56AE-42D4-8181-5D4157F81A37")]
-	[TypeLibType((short)4160)]
+	[TypeLibType(4160)]
 	public interface ICreditCard4 : ICreditCard3
 	{
 		/// <summary>
@@ -151,7 +151,7 @@ namespace CreditCardLib
 	/// run time through IDispatch.
 	/// </summary>
 	[Guid("552D8486-E9BD-4B29-94A2-0DDEB9829863")]
-	[TypeLibType((short)4288)]
+	[TypeLibType(4288)]
 	[ComImport]
 	public interface ICreditCardCollection : System.Collections.IEnumerable
 	{
@@ -196,7 +196,7 @@ namespace CreditCardLib
 	/// the same order and with the same DispIds.
 	/// </summary>
 	[Guid("9DF1F5F3-84E7-4F00-B4B3-1B83549DA6EA")]
-	[TypeLibType((short)4160)]
+	[TypeLibType(4160)]
 	[ComImport]
 	public interface ICreditCardInfo
 	{
@@ -297,7 +297,7 @@ namespace CreditCardLib
 	/// </summary>
 	[Guid("F53024E6-B21A-445D-A21B-2132C1B68329")]
 	[ComImport]
-	[TypeLibType((short)4160)]
+	[TypeLibType(4160)]
 	public interface ICreditCardInfo2 : ICreditCardInfo
 	{
 		[DispId(1)]
@@ -406,7 +406,7 @@ namespace CreditCardLib
 	/// Slots 1 to 8 repeat ICreditCardInfo2 in order. CustomerEmail, Balance and LastFillUp are
 	/// appended after them.
 	/// </summary>
-	[TypeLibType((short)4160)]
+	[TypeLibType(4160)]
 	[ComImport]
 	[Guid("B4EBD3BD-EAA5-4F68-B113-282515118924")]
 	public interface ICreditCardInfo3 : ICreditCardInfo2

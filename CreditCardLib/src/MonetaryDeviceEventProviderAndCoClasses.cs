@@ -32,7 +32,7 @@ namespace CreditCardLib
             // has no connection point for this GUID, the failed HRESULT is thrown as an exception,
             // and the sink list below is not replaced.
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
-            m_ConnectionPoint = (IConnectionPoint)cp;
+            m_ConnectionPoint = cp;
             // Init runs only while m_ConnectionPoint is null: on the first add, or after the last
             // sink was removed. Both fields are therefore always reset together.
             m_aEventSinkHelpers = new ArrayList();

@@ -83,7 +83,7 @@ internal sealed partial class _ICreditCardEvents_EventProvider : _ICreditCardEve
     // given to the constructor.
     Guid guid = new Guid(new byte[] { 111, 134, 123, 6, 7, 103, 174, 68, 131, 225, 216, 95, 93, 186, 157, 65 });
     this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
-    this.m_ConnectionPoint = (IConnectionPoint) cp;
+    this.m_ConnectionPoint = cp;
     // The list is created with the connection point, so the two are set and cleared together.
     this.m_aEventSinkHelpers = new ArrayList();
   }

@@ -74,7 +74,7 @@ internal sealed partial class _IGatewayEvents_EventProvider : _IGatewayEvents_Ev
     // Interface ID of the gateway event interface.
     Guid guid = new Guid(new byte[] { 49, 37, 164, 103, 231, 106, 106, 79, 186, 222, 50, 171, 168, 190, 47, 145 });
     this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
-    this.m_ConnectionPoint = (IConnectionPoint) cp;
+    this.m_ConnectionPoint = cp;
     this.m_aEventSinkHelpers = new ArrayList();
   }
 

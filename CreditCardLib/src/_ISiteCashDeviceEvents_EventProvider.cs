@@ -64,7 +64,7 @@ internal sealed partial class _ISiteCashDeviceEvents_EventProvider : _ISiteCashD
     // Interface ID of the outgoing event interface this connection point serves.
     Guid guid = new Guid(new byte[] { 29, 27, 231, 159, 231, 199, 126, 77, 137, 1, 226, 42, 154, 58, 125, 69 });
     this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
-    this.m_ConnectionPoint = (IConnectionPoint) cp;
+    this.m_ConnectionPoint = cp;
     this.m_aEventSinkHelpers = new ArrayList();
   }
 
