@@ -8,8 +8,8 @@ namespace CreditCardLib {
     /// IProcessingGateway, because that interface is bound early and not through dispatch.
     /// </summary>
     [Guid("ADFB2C91-FCED-4201-8C81-142BE7BD4AB3")]
-    [TypeLibType(2)]
-    [ClassInterface((short)0)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("CreditCardLib._IGatewayEvents\x0\x0")]
     [ComImport]
     public class IPaymentClass : IProcessingGateway, IPayment, _IGatewayEvents_Event {

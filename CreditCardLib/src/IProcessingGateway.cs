@@ -7,8 +7,8 @@ namespace CreditCardLib {
     /// be reordered, inserted or removed.
     /// </summary>
     [Guid("BD313126-C881-4617-83DF-C77DAE70A571")]
-    [InterfaceType(1)]
-    [TypeLibType(256)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     [ComImport]
     public interface IProcessingGateway {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

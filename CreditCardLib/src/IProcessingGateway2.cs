@@ -6,9 +6,9 @@ namespace CreditCardLib {
     /// Extends IProcessingGateway. The inherited methods are redeclared with new so that their
     /// vtable slots come first, in the base order, before the added members.
     /// </summary>
-    [InterfaceType(1)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [Guid("ED7F6D98-03A3-4A3A-AF89-E1D76BF126BA")]
-    [TypeLibType(256)]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     [ComImport]
     public interface IProcessingGateway2 : IProcessingGateway {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

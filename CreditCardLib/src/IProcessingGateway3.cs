@@ -7,9 +7,9 @@ namespace CreditCardLib {
     /// Derives directly from IProcessingGateway, not from IProcessingGateway2. Members of version 2
     /// are therefore not reachable through this interface.
     /// </summary>
-    [InterfaceType(1)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [Guid("0DD51614-BC4B-4FED-81ED-3EE5B0B1BFC7")]
-    [TypeLibType(256)]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     [ComImport]
     public interface IProcessingGateway3 : IProcessingGateway {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

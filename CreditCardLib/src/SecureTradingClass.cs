@@ -13,7 +13,7 @@ namespace CreditCardLib
         ComImport, 
         Guid("23BC2233-B1ED-49B5-8BF7-C70A193A00DB"), 
         ComSourceInterfaces(typeof(_IGatewayEvents)), 
-        TypeLibType((short)2), 
+        TypeLibType(TypeLibTypeFlags.FCanCreate), 
         ClassInterface(ClassInterfaceType.None)
     ]
     public class SecureTradingClass : IProcessingGateway, SecureTrading, _IGatewayEvents_Event

@@ -13,7 +13,7 @@ namespace CreditCardLib
         ComImport, 
         Guid("B9BAE269-BAD6-41EB-A84F-FDFC938CB93A"), 
         ComSourceInterfaces(typeof(_IGatewayEvents)), 
-        TypeLibType((short)2), 
+        TypeLibType(TypeLibTypeFlags.FCanCreate), 
         ClassInterface(ClassInterfaceType.None)
     ]
     public class VeriSignClass : IProcessingGateway, VeriSign, _IGatewayEvents_Event
