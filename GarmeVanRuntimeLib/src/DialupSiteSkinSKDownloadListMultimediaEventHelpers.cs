@@ -40,7 +40,7 @@ namespace GarmeVanRuntimeLib {
                     0xb5, 190, 0x91, 0xad, 0x91, 0x66, 0xa8 });
 
                 m_ConnectionPointContainer.FindConnectionPoint(ref m_IID, out pCP);
-                m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+                m_ConnectionPoint = pCP;
                 // The list is created after the connection point is stored, and the add methods
                 // rely on both being non-null after this call.
                 m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -315,7 +315,7 @@ namespace GarmeVanRuntimeLib {
                     0x4b, 0xba, 0xa4, 0xbc, 0x67, 0xfb, 0xd0, 0x63, 0x8d });
 
                 m_ConnectionPointContainer.FindConnectionPoint(ref m_IID, out pCP);
-                m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+                m_ConnectionPoint = pCP;
                 m_aEventSinkHelpers = new System.Collections.ArrayList();
             }
 
@@ -448,7 +448,7 @@ namespace GarmeVanRuntimeLib {
                     0x4e, 0xb5, 20, 0, 0x1b, 0x89, 0x5b, 0xb2, 0x88 });
 
                 m_ConnectionPointContainer.FindConnectionPoint(ref m_IID, out pCP);
-                m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+                m_ConnectionPoint = pCP;
                 m_aEventSinkHelpers = new System.Collections.ArrayList();
             }
 

@@ -108,7 +108,7 @@ namespace GarmeVanRuntimeLib {
             // A failure HRESULT here surfaces as an exception before m_ConnectionPoint is set. The
             // field stays null, so the next add_ call runs Init again.
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             // A new list is made only when there is no connection point, so helpers never outlive
             // the connection point they were advised on.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -486,7 +486,7 @@ namespace GarmeVanRuntimeLib {
             // Byte-array layout of System.Guid, with the first three fields read little-endian.
             System.Guid g = new System.Guid(new byte[] {101, 154, 184, 195, 193, 182, 98, 74, 166, 181, 233, 236, 16, 98, 225, 20});
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -687,7 +687,7 @@ namespace GarmeVanRuntimeLib {
             // Byte-array form of the GUID, with its first three fields little-endian.
             System.Guid g = new System.Guid(new byte[] {45, 251, 65, 226, 57, 139, 34, 71, 157, 97, 35, 14, 124, 159, 1, 22});
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -22,14 +22,14 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 		// These 16 bytes are the interface ID of the outgoing event interface this provider
 		// subscribes to. Guid(byte[]) requires exactly 16 bytes and reads the first three fields
 		// little-endian.
-		Guid connectionPointGuid = new Guid(new byte[] { (byte)179, (byte)125, (byte)106, (byte)23, (byte)207, (byte)205, (byte)141, (byte)76, (byte)161, (byte)9, (byte)211, (byte)41, (byte)110, (byte)76, (byte)160, (byte)143 });
+		Guid connectionPointGuid = new Guid(new byte[] { 179, 125, 106, 23, 207, 205, 141, 76, 161, 9, 211, 41, 110, 76, 160, 143 });
 		// If the lookup throws, neither field has been assigned yet. The next add therefore tries
 		// the lookup again.
 		m_ConnectionPointContainer.FindConnectionPoint(ref connectionPointGuid, out pCP);
 		// All sinks for all events of this interface are advised on this single connection point.
 		// The point and the sink list are set together here and cleared together in remove, so
 		// they are both null or both non-null.
-		this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+		this.m_ConnectionPoint = pCP;
 		// Ereignis-Senkenarray initialisieren
 		m_aEventSinkHelpers = new System.Collections.ArrayList();
 	}
@@ -46,7 +46,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			// Every add and remove on this provider, across all six events, takes the same lock on
 			// the instance. The sink list and connection point therefore only change under that
 			// lock. Outside code that locks on this object contends with these accessors.
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Verbindungspunkt bei Bedarf initialisieren.
@@ -68,7 +68,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		// OnVolumeChanged-Ereignis von diesem Verbindungspunkt entfernen.
@@ -78,7 +78,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			// when they have the same target and method, so a new delegate built from the same
 			// method still matches. A handler that was never added, or was already removed, leaves
 			// the list and the connection point unchanged.
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Wenn wir keine Senkenhilfen haben,
@@ -108,7 +108,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 						// kann der Verbindungspunkt freigegeben werden.
 						if (eventCount > 1) break;
 						// Verbindungspunktobjekt freigeben.
-						System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
 						// die Senken freizugeben.
 						m_ConnectionPoint = null;
@@ -123,7 +123,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}
@@ -136,7 +136,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 		// OnMuteChanged-Ereignis auf diesen Verbindungspunkt einfügen.
 		add
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Verbindungspunkt bei Bedarf initialisieren.
@@ -154,13 +154,13 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		// OnMuteChanged-Ereignis von diesem Verbindungspunkt entfernen.
 		remove
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Wenn wir keine Senkenhilfen haben,
@@ -183,7 +183,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 						// kann der Verbindungspunkt freigegeben werden.
 						if (eventCount > 1) break;
 						// Verbindungspunktobjekt freigeben.
-						System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
 						// die Senken freizugeben.
 						m_ConnectionPoint = null;
@@ -196,7 +196,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}
@@ -209,7 +209,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 		// OnRecVolumeChanged-Ereignis auf diesen Verbindungspunkt einfügen.
 		add
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Verbindungspunkt bei Bedarf initialisieren.
@@ -227,13 +227,13 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		// OnRecVolumeChanged-Ereignis von diesem Verbindungspunkt entfernen.
 		remove
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Wenn wir keine Senkenhilfen haben,
@@ -256,7 +256,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 						// kann der Verbindungspunkt freigegeben werden.
 						if (eventCount > 1) break;
 						// Verbindungspunktobjekt freigeben.
-						System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
 						// die Senken freizugeben.
 						m_ConnectionPoint = null;
@@ -269,7 +269,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}
@@ -282,7 +282,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 		// OnRecMuteChanged-Ereignis auf diesen Verbindungspunkt einfügen.
 		add
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Verbindungspunkt bei Bedarf initialisieren.
@@ -300,13 +300,13 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		// OnRecMuteChanged-Ereignis von diesem Verbindungspunkt entfernen.
 		remove
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Wenn wir keine Senkenhilfen haben,
@@ -329,7 +329,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 						// kann der Verbindungspunkt freigegeben werden.
 						if (eventCount > 1) break;
 						// Verbindungspunktobjekt freigeben.
-						System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
 						// die Senken freizugeben.
 						m_ConnectionPoint = null;
@@ -342,7 +342,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}
@@ -355,7 +355,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 		// OnMicVolumeChanged-Ereignis auf diesen Verbindungspunkt einfügen.
 		add
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Verbindungspunkt bei Bedarf initialisieren.
@@ -373,13 +373,13 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		// OnMicVolumeChanged-Ereignis von diesem Verbindungspunkt entfernen.
 		remove
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Wenn wir keine Senkenhilfen haben,
@@ -402,7 +402,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 						// kann der Verbindungspunkt freigegeben werden.
 						if (eventCount > 1) break;
 						// Verbindungspunktobjekt freigeben.
-						System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
 						// die Senken freizugeben.
 						m_ConnectionPoint = null;
@@ -415,7 +415,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}
@@ -428,7 +428,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 		// OnMicMuteChanged-Ereignis auf diesen Verbindungspunkt einfügen.
 		add
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Verbindungspunkt bei Bedarf initialisieren.
@@ -446,13 +446,13 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		// OnMicMuteChanged-Ereignis von diesem Verbindungspunkt entfernen.
 		remove
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Wenn wir keine Senkenhilfen haben,
@@ -475,7 +475,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 						// kann der Verbindungspunkt freigegeben werden.
 						if (eventCount > 1) break;
 						// Verbindungspunktobjekt freigeben.
-						System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
 						// die Senken freizugeben.
 						m_ConnectionPoint = null;
@@ -488,7 +488,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}
@@ -586,9 +586,9 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 		System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 		// Interface ID of the on-screen keyboard event interface, read by Guid(byte[]) in the same
 		// byte order as above.
-		Guid connectionPointGuid = new Guid(new byte[] { (byte)231, (byte)30, (byte)231, (byte)84, (byte)87, (byte)187, (byte)200, (byte)72, (byte)151, (byte)62, (byte)100, (byte)213, (byte)56, (byte)40, (byte)30, (byte)181 });
+		Guid connectionPointGuid = new Guid(new byte[] { 231, 30, 231, 84, 87, 187, 200, 72, 151, 62, 100, 213, 56, 40, 30, 181 });
 		m_ConnectionPointContainer.FindConnectionPoint(ref connectionPointGuid, out pCP);
-		this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+		this.m_ConnectionPoint = pCP;
 		// Ereignis-Senkenarray initialisieren
 		m_aEventSinkHelpers = new System.Collections.ArrayList();
 	}
@@ -602,7 +602,7 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 		// OnFullKeyboard-Ereignis auf diesen Verbindungspunkt einfügen.
 		add
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Verbindungspunkt bei Bedarf initialisieren.
@@ -622,13 +622,13 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		// OnFullKeyboard-Ereignis von diesem Verbindungspunkt entfernen.
 		remove
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Wenn wir keine Senkenhilfen haben,
@@ -653,7 +653,7 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 						// kann der Verbindungspunkt freigegeben werden.
 						if (eventCount > 1) break;
 						// Verbindungspunktobjekt freigeben.
-						System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
 						// die Senken freizugeben.
 						m_ConnectionPoint = null;
@@ -666,7 +666,7 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}
@@ -679,7 +679,7 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 		// OnSmallKeyboard-Ereignis auf diesen Verbindungspunkt einfügen.
 		add
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Verbindungspunkt bei Bedarf initialisieren.
@@ -697,13 +697,13 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		// OnSmallKeyboard-Ereignis von diesem Verbindungspunkt entfernen.
 		remove
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Wenn wir keine Senkenhilfen haben,
@@ -726,7 +726,7 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 						// kann der Verbindungspunkt freigegeben werden.
 						if (eventCount > 1) break;
 						// Verbindungspunktobjekt freigeben.
-						System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
 						// die Senken freizugeben.
 						m_ConnectionPoint = null;
@@ -739,7 +739,7 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}
@@ -752,7 +752,7 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 		// OnVisibilityChange-Ereignis auf diesen Verbindungspunkt einfügen.
 		add
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Verbindungspunkt bei Bedarf initialisieren.
@@ -770,13 +770,13 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		// OnVisibilityChange-Ereignis von diesem Verbindungspunkt entfernen.
 		remove
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Wenn wir keine Senkenhilfen haben,
@@ -799,7 +799,7 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 						// kann der Verbindungspunkt freigegeben werden.
 						if (eventCount > 1) break;
 						// Verbindungspunktobjekt freigeben.
-						System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
 						// die Senken freizugeben.
 						m_ConnectionPoint = null;
@@ -812,7 +812,7 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}
@@ -824,7 +824,7 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 		// OnNewLayout-Ereignis auf diesen Verbindungspunkt einfügen.
 		add
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Verbindungspunkt bei Bedarf initialisieren.
@@ -842,13 +842,13 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 		// OnNewLayout-Ereignis von diesem Verbindungspunkt entfernen.
 		remove
 		{
-			System.Threading.Monitor.Enter((object)this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				// Wenn wir keine Senkenhilfen haben,
@@ -871,7 +871,7 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 						// kann der Verbindungspunkt freigegeben werden.
 						if (eventCount > 1) break;
 						// Verbindungspunktobjekt freigeben.
-						System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
 						// die Senken freizugeben.
 						m_ConnectionPoint = null;
@@ -884,7 +884,7 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object)this);
+				System.Threading.Monitor.Exit(this);
 			}
 		}
 	}

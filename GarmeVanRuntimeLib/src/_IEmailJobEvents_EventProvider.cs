@@ -27,7 +27,7 @@ namespace GarmeVanRuntimeLib {
             0xE9, 
             0x94 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_iid, out RetVal_ConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(RetVal_ConnectionPoint));
+            m_ConnectionPoint = RetVal_ConnectionPoint;
             // One list serves all three events, so the connection point lives while any handler
             // remains.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

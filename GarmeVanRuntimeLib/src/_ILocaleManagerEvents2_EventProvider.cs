@@ -27,7 +27,7 @@ namespace GarmeVanRuntimeLib {
             0x39, 
             0x3C });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_iid, out RetVal_ConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(RetVal_ConnectionPoint));
+            m_ConnectionPoint = RetVal_ConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

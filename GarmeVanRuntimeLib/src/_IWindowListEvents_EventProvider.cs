@@ -28,7 +28,7 @@ namespace GarmeVanRuntimeLib {
             0x6D, 
             0xD6 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_iid, out RetVal_ConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(RetVal_ConnectionPoint));
+            m_ConnectionPoint = RetVal_ConnectionPoint;
             // One list serves all five events, so the connection point stays alive while any
             // handler of any of them remains.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
