@@ -401,7 +401,7 @@ namespace GarmeVanRuntimeLib {
     /// InterfaceType 1 means IUnknown-only. This interface has no IDispatch, so it can be called
     /// only early-bound, and its methods must match the native vtable order exactly.
     /// </summary>
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [System.Runtime.InteropServices.GuidAttribute("AE7CFA4B-985A-4F76-8CC6-2011649FC8A9")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IGarmeVanFactory {
