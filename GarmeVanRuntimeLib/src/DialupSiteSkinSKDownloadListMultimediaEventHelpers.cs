@@ -408,11 +408,11 @@ namespace GarmeVanRuntimeLib {
             /// The COM source calls this on every advised sink. Each sink forwards only to its own
             /// delegate.
             /// </summary>
-            public void OnSkinChange(string NewSkinUrl, string NewSkinName)
+            public void OnSkinChange(string SkinName, string SubSkinName)
             {
                 if ((this.m_OnSkinChangeDelegate != null))
                 {
-                    this.m_OnSkinChangeDelegate(NewSkinUrl, NewSkinName);
+                    this.m_OnSkinChangeDelegate(SkinName, SubSkinName);
                     return;
                 }
             }
@@ -662,11 +662,11 @@ namespace GarmeVanRuntimeLib {
             /// <summary>
             /// Unlike the other two events, this one passes a string instead of a download object.
             /// </summary>
-            public void OnDownloadSuppressed(string SKDownload)
+            public void OnDownloadSuppressed(string URL)
             {
                 if ((this.m_OnDownloadSuppressedDelegate != null))
                 {
-                    this.m_OnDownloadSuppressedDelegate(SKDownload);
+                    this.m_OnDownloadSuppressedDelegate(URL);
                     return;
                 }
             }

@@ -49,15 +49,15 @@ namespace GarmeVanRuntimeLib {
         /// makes a call that arrives before the delegate is assigned a no-op. An exception from the
         /// handler goes back to the COM caller as a failure HRESULT.
         /// </summary>
-        public void OnAddPlugin(object a) {
+        public void OnAddPlugin(object plugin) {
             if ((m_OnAddPluginDelegate != null)) {
-                m_OnAddPluginDelegate(a);
+                m_OnAddPluginDelegate(plugin);
             }
         }
         
-        public void OnRemovePlugin(object a) {
+        public void OnRemovePlugin(object plugin) {
             if ((m_OnRemovePluginDelegate != null)) {
-                m_OnRemovePluginDelegate(a);
+                m_OnRemovePluginDelegate(plugin);
             }
         }
         
@@ -79,9 +79,9 @@ namespace GarmeVanRuntimeLib {
             }
         }
         
-        public void OnQuit2(int a) {
+        public void OnQuit2(int shutdownMode) {
             if ((m_OnQuit2Delegate != null)) {
-                m_OnQuit2Delegate(a);
+                m_OnQuit2Delegate(shutdownMode);
             }
         }
         
@@ -461,9 +461,9 @@ namespace GarmeVanRuntimeLib {
         /// The float argument is passed through unchanged. Like the other methods here, it does
         /// nothing while the delegate is null.
         /// </summary>
-        public void OnUpdatePosition(float a) {
+        public void OnUpdatePosition(float position) {
             if ((m_OnUpdatePositionDelegate != null)) {
-                m_OnUpdatePositionDelegate(a);
+                m_OnUpdatePositionDelegate(position);
             }
         }
         
@@ -662,9 +662,9 @@ namespace GarmeVanRuntimeLib {
         /// <summary>
         /// The int argument is forwarded as is. Calls are dropped while the delegate is null.
         /// </summary>
-        public void OnLanguageChange(int a) {
+        public void OnLanguageChange(int languageID) {
             if ((m_OnLanguageChangeDelegate != null)) {
-                m_OnLanguageChangeDelegate(a);
+                m_OnLanguageChangeDelegate(languageID);
             }
         }
         

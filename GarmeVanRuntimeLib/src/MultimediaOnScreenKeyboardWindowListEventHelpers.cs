@@ -941,13 +941,13 @@ public sealed class _IWindowListEvents_SinkHelper : _IWindowListEvents
 			m_OnRemoveDelegate(WindowInfo);
 	}
 	/// <summary>
-	/// WindowInfo and NewWindow are forwarded exactly as received. The sink does not interpret
+	/// WindowInfo and FlashWindow are forwarded exactly as received. The sink does not interpret
 	/// them.
 	/// </summary>
-	public void OnRefresh(WindowInfo WindowInfo, sbyte NewWindow)
+	public void OnRefresh(WindowInfo WindowInfo, sbyte FlashWindow)
 	{
 		if (m_OnRefreshDelegate != null)
-			m_OnRefreshDelegate(WindowInfo, NewWindow);
+			m_OnRefreshDelegate(WindowInfo, FlashWindow);
 	}
 	/// <summary>
 	/// MinMax is forwarded exactly as received. The sink does not interpret it.

@@ -22,9 +22,9 @@ namespace GarmeVanRuntimeLib {
         /// Each callback forwards only when its delegate is set. A sink carries a single delegate,
         /// so its other callbacks do nothing.
         /// </summary>
-        public void OnProgressChange(int message, int sendEmailID) {
+        public void OnProgressChange(int cur, int max) {
             if ((m_OnProgressChangeDelegate != null)) {
-                m_OnProgressChangeDelegate(message, sendEmailID);
+                m_OnProgressChangeDelegate(cur, max);
             }
         }
         

@@ -14,9 +14,9 @@ namespace GarmeVanRuntimeLib {
         /// </summary>
         public int m_dwCookie ;
         
-        public void OnKeyboardLayoutChange(int nCode) {
+        public void OnKeyboardLayoutChange(int keyboardLayoutHandle) {
             if ((m_OnKeyboardLayoutChangeDelegate != null)) {
-                m_OnKeyboardLayoutChangeDelegate(nCode);
+                m_OnKeyboardLayoutChangeDelegate(keyboardLayoutHandle);
             }
         }
         
