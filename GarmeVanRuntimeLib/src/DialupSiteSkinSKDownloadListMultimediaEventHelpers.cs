@@ -36,10 +36,10 @@ namespace GarmeVanRuntimeLib {
                 // This is the IID of the outgoing event interface that the container is asked for.
                 // It must match the interface that the sink helpers implement, or Advise will not
                 // deliver to them.
-                System.Guid m_IID = new System.Guid(new byte[] { 5, 0, 0x1c, 0x3e, 0xea, 0x38, 0xb2, 0x4f, 0x86,
+                System.Guid iid = new System.Guid(new byte[] { 5, 0, 0x1c, 0x3e, 0xea, 0x38, 0xb2, 0x4f, 0x86,
                     0xb5, 190, 0x91, 0xad, 0x91, 0x66, 0xa8 });
 
-                m_ConnectionPointContainer.FindConnectionPoint(ref m_IID, out pCP);
+                m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pCP);
                 m_ConnectionPoint = pCP;
                 // The list is created after the connection point is stored, and the add methods
                 // rely on both being non-null after this call.
@@ -51,7 +51,7 @@ namespace GarmeVanRuntimeLib {
             /// exists per handler. Adding the same delegate twice gives two connections, and the
             /// handler then runs twice per event.
             /// </summary>
-            public void add_OnConnect(_IDialupEvents_OnConnectEventHandler m_OnConnectDelegate)
+            public void add_OnConnect(_IDialupEvents_OnConnectEventHandler handler)
             {
                 // The lock is held across Init, Advise and the list update, so concurrent adds and
                 // removes on this provider see the connection point and the list change together.
@@ -74,7 +74,7 @@ namespace GarmeVanRuntimeLib {
                     // The cookie is kept on the helper because Unadvise needs it to end this one
                     // connection.
                     aEventSinkHelper.m_dwCookie = dwCookie;
-                    aEventSinkHelper.m_OnConnectDelegate = m_OnConnectDelegate;
+                    aEventSinkHelper.m_OnConnectDelegate = handler;
                     this.m_aEventSinkHelpers.Add(aEventSinkHelper);
                 }
             }
@@ -84,7 +84,7 @@ namespace GarmeVanRuntimeLib {
             /// is ignored without error.
             /// </summary>
             public void remove_OnConnect(_IDialupEvents_OnConnectEventHandler
-                m_OnConnectDelegate)
+                handler)
             {
                 lock (this)
                 {
@@ -105,7 +105,7 @@ namespace GarmeVanRuntimeLib {
                         // Helpers added for the other events of this interface have this field
                         // null and are skipped.
                         if (((aEventSinkHelper.m_OnConnectDelegate != null) &&
-                            aEventSinkHelper.m_OnConnectDelegate.Equals(m_OnConnectDelegate)))
+                            aEventSinkHelper.m_OnConnectDelegate.Equals(handler)))
                         {
                             // The helper leaves the list before Unadvise is called. If Unadvise
                             // throws, the entry is already gone, and the connection point is kept.
@@ -130,7 +130,7 @@ namespace GarmeVanRuntimeLib {
                 }
             }
 
-            public void add_OnDisconnect(_IDialupEvents_OnDisconnectEventHandler m_OnDisconnectDelegate)
+            public void add_OnDisconnect(_IDialupEvents_OnDisconnectEventHandler handler)
             {
                 lock (this)
                 {
@@ -143,12 +143,12 @@ namespace GarmeVanRuntimeLib {
                     int dwCookie;
                     m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                     aEventSinkHelper.m_dwCookie = dwCookie;
-                    aEventSinkHelper.m_OnDisconnectDelegate = m_OnDisconnectDelegate;
+                    aEventSinkHelper.m_OnDisconnectDelegate = handler;
                     this.m_aEventSinkHelpers.Add(aEventSinkHelper);
                 }
             }
             public void remove_OnDisconnect(_IDialupEvents_OnDisconnectEventHandler
-                m_OnDisconnectDelegate)
+                handler)
             {
                 lock (this)
                 {
@@ -161,7 +161,7 @@ namespace GarmeVanRuntimeLib {
                         _IDialupEvents_SinkHelper aEventSinkHelper = (_IDialupEvents_SinkHelper)
                             m_aEventSinkHelpers[index];
                         if (((aEventSinkHelper.m_OnDisconnectDelegate != null) &&
-                            aEventSinkHelper.m_OnDisconnectDelegate.Equals(m_OnDisconnectDelegate)))
+                            aEventSinkHelper.m_OnDisconnectDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -178,7 +178,7 @@ namespace GarmeVanRuntimeLib {
                 }
             }
 
-            public void add_OnError(_IDialupEvents_OnErrorEventHandler m_OnErrorDelegate)
+            public void add_OnError(_IDialupEvents_OnErrorEventHandler handler)
             {
                 lock (this)
                 {
@@ -191,12 +191,12 @@ namespace GarmeVanRuntimeLib {
                     int dwCookie;
                     m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                     aEventSinkHelper.m_dwCookie = dwCookie;
-                    aEventSinkHelper.m_OnErrorDelegate = m_OnErrorDelegate;
+                    aEventSinkHelper.m_OnErrorDelegate = handler;
                     this.m_aEventSinkHelpers.Add(aEventSinkHelper);
                 }
             }
             public void remove_OnError(_IDialupEvents_OnErrorEventHandler
-                m_OnErrorDelegate)
+                handler)
             {
                 lock (this)
                 {
@@ -209,7 +209,7 @@ namespace GarmeVanRuntimeLib {
                         _IDialupEvents_SinkHelper aEventSinkHelper = (_IDialupEvents_SinkHelper)
                             m_aEventSinkHelpers[index];
                         if (((aEventSinkHelper.m_OnErrorDelegate != null) &&
-                            aEventSinkHelper.m_OnErrorDelegate.Equals(m_OnErrorDelegate)))
+                            aEventSinkHelper.m_OnErrorDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -226,7 +226,7 @@ namespace GarmeVanRuntimeLib {
                 }
             }
 
-            public void add_OnProgress(_IDialupEvents_OnProgressEventHandler m_OnProgressDelegate)
+            public void add_OnProgress(_IDialupEvents_OnProgressEventHandler handler)
             {
                 lock (this)
                 {
@@ -239,12 +239,12 @@ namespace GarmeVanRuntimeLib {
                     int dwCookie;
                     m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                     aEventSinkHelper.m_dwCookie = dwCookie;
-                    aEventSinkHelper.m_OnProgressDelegate = m_OnProgressDelegate;
+                    aEventSinkHelper.m_OnProgressDelegate = handler;
                     this.m_aEventSinkHelpers.Add(aEventSinkHelper);
                 }
             }
             public void remove_OnProgress(_IDialupEvents_OnProgressEventHandler
-                m_OnProgressDelegate)
+                handler)
             {
                 lock (this)
                 {
@@ -257,7 +257,7 @@ namespace GarmeVanRuntimeLib {
                         _IDialupEvents_SinkHelper aEventSinkHelper = (_IDialupEvents_SinkHelper)
                             m_aEventSinkHelpers[index];
                         if (((aEventSinkHelper.m_OnProgressDelegate != null) &&
-                            aEventSinkHelper.m_OnProgressDelegate.Equals(m_OnProgressDelegate)))
+                            aEventSinkHelper.m_OnProgressDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -311,16 +311,16 @@ namespace GarmeVanRuntimeLib {
                 System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
                 // The IID of the outgoing skin event interface that the container is asked for. It
                 // must match what _ISiteSkinEvents_SinkHelper implements.
-                System.Guid m_IID = new System.Guid(new byte[] { 0x71, 0xb6, 0x65, 0x9d, 0xf5, 0x10, 0x49,
+                System.Guid iid = new System.Guid(new byte[] { 0x71, 0xb6, 0x65, 0x9d, 0xf5, 0x10, 0x49,
                     0x4b, 0xba, 0xa4, 0xbc, 0x67, 0xfb, 0xd0, 0x63, 0x8d });
 
-                m_ConnectionPointContainer.FindConnectionPoint(ref m_IID, out pCP);
+                m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pCP);
                 m_ConnectionPoint = pCP;
                 m_aEventSinkHelpers = new System.Collections.ArrayList();
             }
 
             public void add_OnSkinChange(_ISiteSkinEvents_OnSkinChangeEventHandler
-                m_OnSkinChangeDelegate)
+                handler)
             {
                 lock (this)
                 {
@@ -333,7 +333,7 @@ namespace GarmeVanRuntimeLib {
                     int dwCookie;
                     m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                     aEventSinkHelper.m_dwCookie = dwCookie;
-                    aEventSinkHelper.m_OnSkinChangeDelegate = m_OnSkinChangeDelegate;
+                    aEventSinkHelper.m_OnSkinChangeDelegate = handler;
                     this.m_aEventSinkHelpers.Add(aEventSinkHelper);
                 }
             }
@@ -342,7 +342,7 @@ namespace GarmeVanRuntimeLib {
             /// removed, and the connection point is released when the list becomes empty.
             /// </summary>
             public void remove_OnSkinChange(_ISiteSkinEvents_OnSkinChangeEventHandler
-                m_OnSkinChangeDelegate)
+                handler)
             {
                 lock (this)
                 {
@@ -355,7 +355,7 @@ namespace GarmeVanRuntimeLib {
                         _ISiteSkinEvents_SinkHelper aEventSinkHelper = (_ISiteSkinEvents_SinkHelper)
                             m_aEventSinkHelpers[index];
                         if (((aEventSinkHelper.m_OnSkinChangeDelegate != null) &&
-                            aEventSinkHelper.m_OnSkinChangeDelegate.Equals(m_OnSkinChangeDelegate)))
+                            aEventSinkHelper.m_OnSkinChangeDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -444,16 +444,16 @@ namespace GarmeVanRuntimeLib {
                 System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
                 // The IID of the outgoing download-list event interface. It must match what
                 // _ISKDownloadListEvents_SinkHelper implements.
-                System.Guid m_IID = new System.Guid(new byte[] { 0xe0, 0x45, 0x14, 0xc5, 0x7a, 0xaf, 0xbc,
+                System.Guid iid = new System.Guid(new byte[] { 0xe0, 0x45, 0x14, 0xc5, 0x7a, 0xaf, 0xbc,
                     0x4e, 0xb5, 20, 0, 0x1b, 0x89, 0x5b, 0xb2, 0x88 });
 
-                m_ConnectionPointContainer.FindConnectionPoint(ref m_IID, out pCP);
+                m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pCP);
                 m_ConnectionPoint = pCP;
                 m_aEventSinkHelpers = new System.Collections.ArrayList();
             }
 
             public void add_OnNewDownload(_ISKDownloadListEvents_OnNewDownloadEventHandler
-                m_OnNewDownloadDelegate)
+                handler)
             {
                 lock (this)
                 {
@@ -469,12 +469,12 @@ namespace GarmeVanRuntimeLib {
                     int dwCookie;
                     m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                     aEventSinkHelper.m_dwCookie = dwCookie;
-                    aEventSinkHelper.m_OnNewDownloadDelegate = m_OnNewDownloadDelegate;
+                    aEventSinkHelper.m_OnNewDownloadDelegate = handler;
                     this.m_aEventSinkHelpers.Add(aEventSinkHelper);
                 }
             }
             public void remove_OnNewDownload(_ISKDownloadListEvents_OnNewDownloadEventHandler
-                m_OnNewDownloadDelegate)
+                handler)
             {
                 lock (this)
                 {
@@ -487,7 +487,7 @@ namespace GarmeVanRuntimeLib {
                         _ISKDownloadListEvents_SinkHelper aEventSinkHelper = (_ISKDownloadListEvents_SinkHelper)
                             m_aEventSinkHelpers[index];
                         if (((aEventSinkHelper.m_OnNewDownloadDelegate != null) &&
-                            aEventSinkHelper.m_OnNewDownloadDelegate.Equals(m_OnNewDownloadDelegate)))
+                            aEventSinkHelper.m_OnNewDownloadDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -508,7 +508,7 @@ namespace GarmeVanRuntimeLib {
             }
 
             public void add_OnRemoveDownload(_ISKDownloadListEvents_OnRemoveDownloadEventHandler
-                m_OnRemoveDownloadDelegate)
+                handler)
             {
                 lock (this)
                 {
@@ -521,12 +521,12 @@ namespace GarmeVanRuntimeLib {
                     int dwCookie;
                     m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                     aEventSinkHelper.m_dwCookie = dwCookie;
-                    aEventSinkHelper.m_OnRemoveDownloadDelegate = m_OnRemoveDownloadDelegate;
+                    aEventSinkHelper.m_OnRemoveDownloadDelegate = handler;
                     this.m_aEventSinkHelpers.Add(aEventSinkHelper);
                 }
             }
             public void remove_OnRemoveDownload(_ISKDownloadListEvents_OnRemoveDownloadEventHandler
-                m_OnRemoveDownloadDelegate)
+                handler)
             {
                 lock (this)
                 {
@@ -539,7 +539,7 @@ namespace GarmeVanRuntimeLib {
                         _ISKDownloadListEvents_SinkHelper aEventSinkHelper = (_ISKDownloadListEvents_SinkHelper)
                             m_aEventSinkHelpers[index];
                         if (((aEventSinkHelper.m_OnRemoveDownloadDelegate != null) &&
-                            aEventSinkHelper.m_OnRemoveDownloadDelegate.Equals(m_OnRemoveDownloadDelegate)))
+                            aEventSinkHelper.m_OnRemoveDownloadDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -557,7 +557,7 @@ namespace GarmeVanRuntimeLib {
             }
 
             public void add_OnDownloadSuppressed(
-                _ISKDownloadListEvents_OnDownloadSuppressedEventHandler m_OnDownloadSuppressedDelegate)
+                _ISKDownloadListEvents_OnDownloadSuppressedEventHandler handler)
             {
                 lock (this)
                 {
@@ -570,12 +570,12 @@ namespace GarmeVanRuntimeLib {
                     int dwCookie;
                     m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                     aEventSinkHelper.m_dwCookie = dwCookie;
-                    aEventSinkHelper.m_OnDownloadSuppressedDelegate = m_OnDownloadSuppressedDelegate;
+                    aEventSinkHelper.m_OnDownloadSuppressedDelegate = handler;
                     this.m_aEventSinkHelpers.Add(aEventSinkHelper);
                 }
             }
             public void remove_OnDownloadSuppressed(
-                _ISKDownloadListEvents_OnDownloadSuppressedEventHandler m_OnDownloadSuppressedDelegate)
+                _ISKDownloadListEvents_OnDownloadSuppressedEventHandler handler)
             {
                 lock (this)
                 {
@@ -590,7 +590,7 @@ namespace GarmeVanRuntimeLib {
                         // Helpers that were added for OnNewDownload or OnRemoveDownload have this
                         // field null, so they are never matched here.
                         if (((aEventSinkHelper.m_OnDownloadSuppressedDelegate != null) &&
-                            aEventSinkHelper.m_OnDownloadSuppressedDelegate.Equals(m_OnDownloadSuppressedDelegate)))
+                            aEventSinkHelper.m_OnDownloadSuppressedDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
