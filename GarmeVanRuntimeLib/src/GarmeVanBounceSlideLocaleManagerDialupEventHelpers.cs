@@ -123,7 +123,6 @@ namespace GarmeVanRuntimeLib {
                 if ((m_ConnectionPoint == null)) {
                     Init();
                 }
-                ;
                 // Each handler gets its own sink and its own COM connection. Three handlers mean
                 // three Advise calls and three cookies, and the source calls every connected sink.
                 _IGarmeVanEvents_SinkHelper helper = new _IGarmeVanEvents_SinkHelper();
@@ -190,7 +189,6 @@ namespace GarmeVanRuntimeLib {
                 if ((m_ConnectionPoint == null)) {
                     Init();
                 }
-                ;
                 _IGarmeVanEvents_SinkHelper helper = new _IGarmeVanEvents_SinkHelper();
                 int cookie = 0;
                 m_ConnectionPoint.Advise(helper, out cookie);
@@ -234,7 +232,6 @@ namespace GarmeVanRuntimeLib {
                 if ((m_ConnectionPoint == null)) {
                     Init();
                 }
-                ;
                 _IGarmeVanEvents_SinkHelper helper = new _IGarmeVanEvents_SinkHelper();
                 int cookie = 0;
                 m_ConnectionPoint.Advise(helper, out cookie);
@@ -278,7 +275,6 @@ namespace GarmeVanRuntimeLib {
                 if ((m_ConnectionPoint == null)) {
                     Init();
                 }
-                ;
                 _IGarmeVanEvents_SinkHelper helper = new _IGarmeVanEvents_SinkHelper();
                 int cookie = 0;
                 m_ConnectionPoint.Advise(helper, out cookie);
@@ -322,7 +318,6 @@ namespace GarmeVanRuntimeLib {
                 if ((m_ConnectionPoint == null)) {
                     Init();
                 }
-                ;
                 _IGarmeVanEvents_SinkHelper helper = new _IGarmeVanEvents_SinkHelper();
                 int cookie = 0;
                 m_ConnectionPoint.Advise(helper, out cookie);
@@ -366,7 +361,6 @@ namespace GarmeVanRuntimeLib {
                 if ((m_ConnectionPoint == null)) {
                     Init();
                 }
-                ;
                 _IGarmeVanEvents_SinkHelper helper = new _IGarmeVanEvents_SinkHelper();
                 int cookie = 0;
                 m_ConnectionPoint.Advise(helper, out cookie);
@@ -496,7 +490,6 @@ namespace GarmeVanRuntimeLib {
                 if ((m_ConnectionPoint == null)) {
                     Init();
                 }
-                ;
                 _IBounceSlideEvents_SinkHelper helper = new _IBounceSlideEvents_SinkHelper();
                 int cookie = 0;
                 // Advise comes before the delegate is stored. Early events reach a helper with a
@@ -546,7 +539,6 @@ namespace GarmeVanRuntimeLib {
                 if ((m_ConnectionPoint == null)) {
                     Init();
                 }
-                ;
                 _IBounceSlideEvents_SinkHelper helper = new _IBounceSlideEvents_SinkHelper();
                 int cookie = 0;
                 m_ConnectionPoint.Advise(helper, out cookie);
@@ -590,7 +582,6 @@ namespace GarmeVanRuntimeLib {
                 if ((m_ConnectionPoint == null)) {
                     Init();
                 }
-                ;
                 _IBounceSlideEvents_SinkHelper helper = new _IBounceSlideEvents_SinkHelper();
                 int cookie = 0;
                 m_ConnectionPoint.Advise(helper, out cookie);
@@ -696,7 +687,6 @@ namespace GarmeVanRuntimeLib {
                 if ((m_ConnectionPoint == null)) {
                     Init();
                 }
-                ;
                 _ILocaleManagerEvents_SinkHelper helper = new _ILocaleManagerEvents_SinkHelper();
                 int cookie = 0;
                 // Advise happens before the delegate is set, so early calls are ignored. On
