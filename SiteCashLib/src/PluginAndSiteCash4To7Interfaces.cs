@@ -287,8 +287,8 @@ namespace SiteCashLib
     }
 
     /// <summary>
-    /// Same re-declaration rule as ISiteCash5. All twelve members from 200 to 212 are listed again
-    /// before anything new could be added.
+    /// Same re-declaration rule as ISiteCash5. All thirteen members from 200 to 212 are listed
+    /// again; it adds none of its own.
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("91E35EB4-652E-488E-9BA7-0B57888B1C08")]
@@ -375,7 +375,7 @@ namespace SiteCashLib
     }
 
     /// <summary>
-    /// The newest interface. It re-declares all inherited members and then adds three methods. New
+    /// It re-declares all inherited members and then adds three methods. New
     /// members have to come after the inherited block so that existing slots keep their positions.
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
