@@ -3,12 +3,12 @@ namespace GarmeVanRuntimeLib {
     using System.Runtime.InteropServices;
 
         //
-        // 接口 COM 事件帮助器内部类
+        // Internal COM event helper class for the interface
         //
 
         internal sealed partial class _IDialupEvents_EventProvider : _IDialupEvents_Event, System.IDisposable
         {
-            // 用于事件/回调管理的成员变量
+            // Member variables for event/callback management
             private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer
                 m_ConnectionPointContainer;
             /// <summary>
@@ -117,7 +117,7 @@ namespace GarmeVanRuntimeLib {
                             // OnConnect keeps the connection.
                             if (cnt == 1)
                             {
-                                // 这是列表中的最后一个，关闭连接。
+                                // This is the last one in the list; close the connection.
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -167,7 +167,7 @@ namespace GarmeVanRuntimeLib {
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                             if (cnt == 1)
                             {
-                                // 这是列表中的最后一个，关闭连接。
+                                // This is the last one in the list; close the connection.
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -215,7 +215,7 @@ namespace GarmeVanRuntimeLib {
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                             if (cnt == 1)
                             {
-                                // 这是列表中的最后一个，关闭连接。
+                                // This is the last one in the list; close the connection.
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -263,7 +263,7 @@ namespace GarmeVanRuntimeLib {
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                             if (cnt == 1)
                             {
-                                // 这是列表中的最后一个，关闭连接。
+                                // This is the last one in the list; close the connection.
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -274,10 +274,10 @@ namespace GarmeVanRuntimeLib {
                 }
             }
 
-            // 公共构造函数
+            // Public constructor
             public _IDialupEvents_EventProvider(object container)
             {
-                // 通过传递的容器对象，获取系统连接点
+                // Get the system connection point from the container object passed in
                 m_ConnectionPointContainer =
                     (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
             }
@@ -293,12 +293,12 @@ namespace GarmeVanRuntimeLib {
         }
 
         //
-        // 接口 COM 事件帮助器内部类
+        // Internal COM event helper class for the interface
         //
 
         internal sealed partial class _ISiteSkinEvents_EventProvider : _ISiteSkinEvents_Event, System.IDisposable
         {
-            // 用于事件/回调管理的成员变量
+            // Member variables for event/callback management
             private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer
                 m_ConnectionPointContainer;
             private System.Collections.ArrayList m_aEventSinkHelpers;
@@ -363,7 +363,7 @@ namespace GarmeVanRuntimeLib {
                             // last OnSkinChange handler is gone.
                             if (cnt == 1)
                             {
-                                // 这是列表中的最后一个，关闭连接。
+                                // This is the last one in the list; close the connection.
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -374,10 +374,10 @@ namespace GarmeVanRuntimeLib {
                 }
             }
 
-            // 公共构造函数
+            // Public constructor
             public _ISiteSkinEvents_EventProvider(object container)
             {
-                // 通过传递的容器对象，获取系统连接点
+                // Get the system connection point from the container object passed in
                 m_ConnectionPointContainer =
                     (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
             }
@@ -388,7 +388,7 @@ namespace GarmeVanRuntimeLib {
             }
         }
         //
-        // 接口 COM 事件帮助器类
+        // COM event helper class for the interface
         //
 
         [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -401,7 +401,7 @@ namespace GarmeVanRuntimeLib {
             /// </summary>
             public _ISiteSkinEvents_OnSkinChangeEventHandler m_OnSkinChangeDelegate;
 
-            // 成员变量
+            // Member variables
             public int m_dwCookie;
 
             /// <summary>
@@ -426,12 +426,12 @@ namespace GarmeVanRuntimeLib {
         }
 
         //
-        // 接口 COM 事件帮助器内部类
+        // Internal COM event helper class for the interface
         //
 
         internal sealed partial class _ISKDownloadListEvents_EventProvider : _ISKDownloadListEvents_Event, System.IDisposable
         {
-            // 用于事件/回调管理的成员变量
+            // Member variables for event/callback management
             private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer
                 m_ConnectionPointContainer;
             private System.Collections.ArrayList m_aEventSinkHelpers;
@@ -496,7 +496,7 @@ namespace GarmeVanRuntimeLib {
                             // of the three is removed.
                             if (cnt == 1)
                             {
-                                // 这是列表中的最后一个，关闭连接。
+                                // This is the last one in the list; close the connection.
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -545,7 +545,7 @@ namespace GarmeVanRuntimeLib {
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                             if (cnt == 1)
                             {
-                                // 这是列表中的最后一个，关闭连接。
+                                // This is the last one in the list; close the connection.
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -596,7 +596,7 @@ namespace GarmeVanRuntimeLib {
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
                             if (cnt == 1)
                             {
-                                // 这是列表中的最后一个，关闭连接。
+                                // This is the last one in the list; close the connection.
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -607,10 +607,10 @@ namespace GarmeVanRuntimeLib {
                 }
             }
 
-            // 公共构造函数
+            // Public constructor
             public _ISKDownloadListEvents_EventProvider(object container)
             {
-                // 通过传递的容器对象，获取系统连接点
+                // Get the system connection point from the container object passed in
                 m_ConnectionPointContainer =
                     (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
             }
@@ -621,7 +621,7 @@ namespace GarmeVanRuntimeLib {
             }
         }
         //
-        // 接口 COM 事件帮助器类
+        // COM event helper class for the interface
         //
 
         [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -636,7 +636,7 @@ namespace GarmeVanRuntimeLib {
             public _ISKDownloadListEvents_OnRemoveDownloadEventHandler m_OnRemoveDownloadDelegate;
             public _ISKDownloadListEvents_OnDownloadSuppressedEventHandler m_OnDownloadSuppressedDelegate;
 
-            // 成员变量
+            // Member variables
             public int m_dwCookie;
 
             /// <summary>
@@ -681,7 +681,7 @@ namespace GarmeVanRuntimeLib {
         }
 
         //
-        // 接口 COM 事件帮助器类
+        // COM event helper class for the interface
         //
 
         [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -699,7 +699,7 @@ namespace GarmeVanRuntimeLib {
             public _IMultimediaEvents_OnMicVolumeChangedEventHandler m_OnMicVolumeChangedDelegate;
             public _IMultimediaEvents_OnMicMuteChangedEventHandler m_OnMicMuteChangedDelegate;
 
-            // 成员变量
+            // Member variables
             public int m_dwCookie;
 
             /// <summary>

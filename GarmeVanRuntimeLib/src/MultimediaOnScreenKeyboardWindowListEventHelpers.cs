@@ -1,17 +1,17 @@
 using System; using System.Runtime.InteropServices;
 namespace GarmeVanRuntimeLib {
-/// <summary>Ereignisanbietersteuerelement für Ereignisse der Schnittstelle _IMultimediaEvents.</summary>
-/// <summary>Ereignisanschlusscontainer für Verweise auf Verbindungspunkte für Ereignisse der Schnittstelle: _IMultimediaEvents</summary>
+/// <summary>Event provider for events of the _IMultimediaEvents interface.</summary>
+/// <summary>Event container for references to the connection points for events of the interface: _IMultimediaEvents</summary>
 internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEvents_Event
 	, System.IDisposable
 {
-	/// <summary>Verweis auf den Objektverbindungspunktcontainer, der diesen Ereigniscontainer besitzt.</summary>
+	/// <summary>Reference to the connection point container that owns this event container.</summary>
 	private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
-	/// <summary>ArrayList zum Speichern von Ereignis-Senken.</summary>
+	/// <summary>ArrayList that stores the event sinks.</summary>
 	private System.Collections.ArrayList m_aEventSinkHelpers;
-	/// <summary>Internes Verbindungspunktobjekt</summary>
+	/// <summary>Internal connection point object</summary>
 	private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
-	/// <summary>Initialisiert das Objekt.</summary>
+	/// <summary>Initializes the object.</summary>
 	private void Init()
 	{
 		// Runs only under the provider's lock, and only while m_ConnectionPoint is null. That is
@@ -30,7 +30,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 		// The point and the sink list are set together here and cleared together in remove, so
 		// they are both null or both non-null.
 		this.m_ConnectionPoint = pCP;
-		// Ereignis-Senkenarray initialisieren
+		// Initialize the event sink array
 		m_aEventSinkHelpers = new System.Collections.ArrayList();
 	}
 	/// <summary>
@@ -40,7 +40,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 	/// </summary>
 	public event _IMultimediaEvents_OnVolumeChangedEventHandler OnVolumeChanged
 	{
-		// OnVolumeChanged-Ereignis auf diesen Verbindungspunkt einfügen.
+		// Add the OnVolumeChanged event to this connection point.
 		add
 		{
 			// Every add and remove on this provider, across all six events, takes the same lock on
@@ -49,21 +49,21 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Verbindungspunkt bei Bedarf initialisieren.
+				// Initialize the connection point if needed.
 				if (m_ConnectionPoint == null) Init();
-				//Wir erstellen eine neue Senke.
+				//Create a new sink.
 				_IMultimediaEvents_SinkHelper newSink = new _IMultimediaEvents_SinkHelper();
 				// The cookie returned by Advise is the only handle Unadvise accepts. It is stored
 				// on the sink it belongs to so that remove can hand it back.
 				int cookie = 0;
-				// Wir benachrichtigen den Verbindungspunkt, dass wir ihn mit einem Rückruf erwarten.
+				// Tell the connection point that we expect callbacks from it.
 				this.m_ConnectionPoint.Advise(newSink, out cookie);
 				// Advise runs before the sink is added to the list. If Advise throws, nothing has
 				// been recorded, and the finally block still releases the lock.
 				newSink.m_dwCookie = cookie;
-				// Wir fügen den Cookie der Senke und den Delegateein.
+				// Store the cookie and the delegate on the sink.
 				newSink.m_OnVolumeChangedDelegate = value;
-				// Wir fügen sie unserem ArrayList hinzu, der alle Senken speichert.
+				// Add it to our ArrayList, which stores all sinks.
 				m_aEventSinkHelpers.Add(newSink);
 			}
 			finally
@@ -71,7 +71,7 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		// OnVolumeChanged-Ereignis von diesem Verbindungspunkt entfernen.
+		// Remove the OnVolumeChanged event from this connection point.
 		remove
 		{
 			// Detaches only the first sink whose delegate equals value. Delegates compare equal
@@ -81,8 +81,8 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Wenn wir keine Senkenhilfen haben,
-				// die in unserem ArrayList gespeichert wurden, sind wir fertig.
+				// If we have no sink helpers
+				// stored in our ArrayList, we are done.
 				if (m_aEventSinkHelpers == null) return;
 				// Count is read once, before any removal. The loop always breaks right after a
 				// RemoveAt, so the stale bound is never used on the shrunken list. Because
@@ -95,24 +95,24 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 					// The list only ever receives this interface's sink helper type, so the cast
 					// cannot fail.
 					_IMultimediaEvents_SinkHelper aEventSinkHelper = (_IMultimediaEvents_SinkHelper)m_aEventSinkHelpers[index];
-					// Den Handler auf Übereinstimmung prüfen
+					// Check whether the handler matches
 					if (aEventSinkHelper.m_OnVolumeChangedDelegate != null && aEventSinkHelper.m_OnVolumeChangedDelegate.Equals(value))
 					{
-						// Handler gefunden
-						// Wir entfernen ihn aus dem ArrayList.
+						// Handler found
+						// Remove it from the ArrayList.
 						m_aEventSinkHelpers.RemoveAt(index);
-						// Benachrichtigen den Verbindungspunkt, dass diese Senke nicht mehr
-						// aufgerufen werden muss.
+						// Tell the connection point that this sink no longer
+						// needs to be called.
 						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-						// Wir prüfen, ob der ArrayList ein Element enthält. Falls nicht,
-						// kann der Verbindungspunkt freigegeben werden.
+						// Check whether the ArrayList still holds an element. If not,
+						// the connection point can be released.
 						if (eventCount > 1) break;
-						// Verbindungspunktobjekt freigeben.
+						// Release the connection point object.
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
-						// die Senken freizugeben.
+						// Set to null, which is also a safety net in case someone forgets
+						// to release the sinks.
 						m_ConnectionPoint = null;
-						// Sets the Ereignis-Senkenarray to null as a precautionary move
+						// Sets the event sink array to null as a precautionary move
 						// in case Finalize is not called for this object.
 						m_aEventSinkHelpers = null;
 						// From here on the provider is back in its initial state. The next add
@@ -133,23 +133,23 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 	/// </summary>
 	public event _IMultimediaEvents_OnMuteChangedEventHandler OnMuteChanged
 	{
-		// OnMuteChanged-Ereignis auf diesen Verbindungspunkt einfügen.
+		// Add the OnMuteChanged event to this connection point.
 		add
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Verbindungspunkt bei Bedarf initialisieren.
+				// Initialize the connection point if needed.
 				if (m_ConnectionPoint == null) Init();
-				//Wir erstellen eine neue Senke.
+				//Create a new sink.
 				_IMultimediaEvents_SinkHelper newSink = new _IMultimediaEvents_SinkHelper();
 				int cookie = 0;
-				// Wir benachrichtigen den Verbindungspunkt, dass wir ihn mit einem Rückruf erwarten.
+				// Tell the connection point that we expect callbacks from it.
 				this.m_ConnectionPoint.Advise(newSink, out cookie);
 				newSink.m_dwCookie = cookie;
-				// Wir fügen den Cookie der Senke und den Delegateein.
+				// Store the cookie and the delegate on the sink.
 				newSink.m_OnMuteChangedDelegate = value;
-				// Wir fügen sie unserem ArrayList hinzu, der alle Senken speichert.
+				// Add it to our ArrayList, which stores all sinks.
 				m_aEventSinkHelpers.Add(newSink);
 			}
 			finally
@@ -157,37 +157,37 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		// OnMuteChanged-Ereignis von diesem Verbindungspunkt entfernen.
+		// Remove the OnMuteChanged event from this connection point.
 		remove
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Wenn wir keine Senkenhilfen haben,
-				// die in unserem ArrayList gespeichert wurden, sind wir fertig.
+				// If we have no sink helpers
+				// stored in our ArrayList, we are done.
 				if (m_aEventSinkHelpers == null) return;
 				int eventCount = m_aEventSinkHelpers.Count;
 				for (int index = 0; index < eventCount; index++)
 				{
 					_IMultimediaEvents_SinkHelper aEventSinkHelper = (_IMultimediaEvents_SinkHelper)m_aEventSinkHelpers[index];
-					// Den Handler auf Übereinstimmung prüfen
+					// Check whether the handler matches
 					if (aEventSinkHelper.m_OnMuteChangedDelegate != null && aEventSinkHelper.m_OnMuteChangedDelegate.Equals(value))
 					{
-						// Handler gefunden
-						// Wir entfernen ihn aus dem ArrayList.
+						// Handler found
+						// Remove it from the ArrayList.
 						m_aEventSinkHelpers.RemoveAt(index);
-						// Benachrichtigen den Verbindungspunkt, dass diese Senke nicht mehr
-						// aufgerufen werden muss.
+						// Tell the connection point that this sink no longer
+						// needs to be called.
 						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-						// Wir prüfen, ob der ArrayList ein Element enthält. Falls nicht,
-						// kann der Verbindungspunkt freigegeben werden.
+						// Check whether the ArrayList still holds an element. If not,
+						// the connection point can be released.
 						if (eventCount > 1) break;
-						// Verbindungspunktobjekt freigeben.
+						// Release the connection point object.
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
-						// die Senken freizugeben.
+						// Set to null, which is also a safety net in case someone forgets
+						// to release the sinks.
 						m_ConnectionPoint = null;
-						// Sets the Ereignis-Senkenarray to null as a precautionary move
+						// Sets the event sink array to null as a precautionary move
 						// in case Finalize is not called for this object.
 						m_aEventSinkHelpers = null;
 						break;
@@ -206,23 +206,23 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 	/// </summary>
 	public event _IMultimediaEvents_OnRecVolumeChangedEventHandler OnRecVolumeChanged
 	{
-		// OnRecVolumeChanged-Ereignis auf diesen Verbindungspunkt einfügen.
+		// Add the OnRecVolumeChanged event to this connection point.
 		add
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Verbindungspunkt bei Bedarf initialisieren.
+				// Initialize the connection point if needed.
 				if (m_ConnectionPoint == null) Init();
-				//Wir erstellen eine neue Senke.
+				//Create a new sink.
 				_IMultimediaEvents_SinkHelper newSink = new _IMultimediaEvents_SinkHelper();
 				int cookie = 0;
-				// Wir benachrichtigen den Verbindungspunkt, dass wir ihn mit einem Rückruf erwarten.
+				// Tell the connection point that we expect callbacks from it.
 				this.m_ConnectionPoint.Advise(newSink, out cookie);
 				newSink.m_dwCookie = cookie;
-				// Wir fügen den Cookie der Senke und den Delegateein.
+				// Store the cookie and the delegate on the sink.
 				newSink.m_OnRecVolumeChangedDelegate = value;
-				// Wir fügen sie unserem ArrayList hinzu, der alle Senken speichert.
+				// Add it to our ArrayList, which stores all sinks.
 				m_aEventSinkHelpers.Add(newSink);
 			}
 			finally
@@ -230,37 +230,37 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		// OnRecVolumeChanged-Ereignis von diesem Verbindungspunkt entfernen.
+		// Remove the OnRecVolumeChanged event from this connection point.
 		remove
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Wenn wir keine Senkenhilfen haben,
-				// die in unserem ArrayList gespeichert wurden, sind wir fertig.
+				// If we have no sink helpers
+				// stored in our ArrayList, we are done.
 				if (m_aEventSinkHelpers == null) return;
 				int eventCount = m_aEventSinkHelpers.Count;
 				for (int index = 0; index < eventCount; index++)
 				{
 					_IMultimediaEvents_SinkHelper aEventSinkHelper = (_IMultimediaEvents_SinkHelper)m_aEventSinkHelpers[index];
-					// Den Handler auf Übereinstimmung prüfen
+					// Check whether the handler matches
 					if (aEventSinkHelper.m_OnRecVolumeChangedDelegate != null && aEventSinkHelper.m_OnRecVolumeChangedDelegate.Equals(value))
 					{
-						// Handler gefunden
-						// Wir entfernen ihn aus dem ArrayList.
+						// Handler found
+						// Remove it from the ArrayList.
 						m_aEventSinkHelpers.RemoveAt(index);
-						// Benachrichtigen den Verbindungspunkt, dass diese Senke nicht mehr
-						// aufgerufen werden muss.
+						// Tell the connection point that this sink no longer
+						// needs to be called.
 						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-						// Wir prüfen, ob der ArrayList ein Element enthält. Falls nicht,
-						// kann der Verbindungspunkt freigegeben werden.
+						// Check whether the ArrayList still holds an element. If not,
+						// the connection point can be released.
 						if (eventCount > 1) break;
-						// Verbindungspunktobjekt freigeben.
+						// Release the connection point object.
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
-						// die Senken freizugeben.
+						// Set to null, which is also a safety net in case someone forgets
+						// to release the sinks.
 						m_ConnectionPoint = null;
-						// Sets the Ereignis-Senkenarray to null as a precautionary move
+						// Sets the event sink array to null as a precautionary move
 						// in case Finalize is not called for this object.
 						m_aEventSinkHelpers = null;
 						break;
@@ -279,23 +279,23 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 	/// </summary>
 	public event _IMultimediaEvents_OnRecMuteChangedEventHandler OnRecMuteChanged
 	{
-		// OnRecMuteChanged-Ereignis auf diesen Verbindungspunkt einfügen.
+		// Add the OnRecMuteChanged event to this connection point.
 		add
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Verbindungspunkt bei Bedarf initialisieren.
+				// Initialize the connection point if needed.
 				if (m_ConnectionPoint == null) Init();
-				//Wir erstellen eine neue Senke.
+				//Create a new sink.
 				_IMultimediaEvents_SinkHelper newSink = new _IMultimediaEvents_SinkHelper();
 				int cookie = 0;
-				// Wir benachrichtigen den Verbindungspunkt, dass wir ihn mit einem Rückruf erwarten.
+				// Tell the connection point that we expect callbacks from it.
 				this.m_ConnectionPoint.Advise(newSink, out cookie);
 				newSink.m_dwCookie = cookie;
-				// Wir fügen den Cookie der Senke und den Delegateein.
+				// Store the cookie and the delegate on the sink.
 				newSink.m_OnRecMuteChangedDelegate = value;
-				// Wir fügen sie unserem ArrayList hinzu, der alle Senken speichert.
+				// Add it to our ArrayList, which stores all sinks.
 				m_aEventSinkHelpers.Add(newSink);
 			}
 			finally
@@ -303,37 +303,37 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		// OnRecMuteChanged-Ereignis von diesem Verbindungspunkt entfernen.
+		// Remove the OnRecMuteChanged event from this connection point.
 		remove
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Wenn wir keine Senkenhilfen haben,
-				// die in unserem ArrayList gespeichert wurden, sind wir fertig.
+				// If we have no sink helpers
+				// stored in our ArrayList, we are done.
 				if (m_aEventSinkHelpers == null) return;
 				int eventCount = m_aEventSinkHelpers.Count;
 				for (int index = 0; index < eventCount; index++)
 				{
 					_IMultimediaEvents_SinkHelper aEventSinkHelper = (_IMultimediaEvents_SinkHelper)m_aEventSinkHelpers[index];
-					// Den Handler auf Übereinstimmung prüfen
+					// Check whether the handler matches
 					if (aEventSinkHelper.m_OnRecMuteChangedDelegate != null && aEventSinkHelper.m_OnRecMuteChangedDelegate.Equals(value))
 					{
-						// Handler gefunden
-						// Wir entfernen ihn aus dem ArrayList.
+						// Handler found
+						// Remove it from the ArrayList.
 						m_aEventSinkHelpers.RemoveAt(index);
-						// Benachrichtigen den Verbindungspunkt, dass diese Senke nicht mehr
-						// aufgerufen werden muss.
+						// Tell the connection point that this sink no longer
+						// needs to be called.
 						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-						// Wir prüfen, ob der ArrayList ein Element enthält. Falls nicht,
-						// kann der Verbindungspunkt freigegeben werden.
+						// Check whether the ArrayList still holds an element. If not,
+						// the connection point can be released.
 						if (eventCount > 1) break;
-						// Verbindungspunktobjekt freigeben.
+						// Release the connection point object.
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
-						// die Senken freizugeben.
+						// Set to null, which is also a safety net in case someone forgets
+						// to release the sinks.
 						m_ConnectionPoint = null;
-						// Sets the Ereignis-Senkenarray to null as a precautionary move
+						// Sets the event sink array to null as a precautionary move
 						// in case Finalize is not called for this object.
 						m_aEventSinkHelpers = null;
 						break;
@@ -352,23 +352,23 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 	/// </summary>
 	public event _IMultimediaEvents_OnMicVolumeChangedEventHandler OnMicVolumeChanged
 	{
-		// OnMicVolumeChanged-Ereignis auf diesen Verbindungspunkt einfügen.
+		// Add the OnMicVolumeChanged event to this connection point.
 		add
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Verbindungspunkt bei Bedarf initialisieren.
+				// Initialize the connection point if needed.
 				if (m_ConnectionPoint == null) Init();
-				//Wir erstellen eine neue Senke.
+				//Create a new sink.
 				_IMultimediaEvents_SinkHelper newSink = new _IMultimediaEvents_SinkHelper();
 				int cookie = 0;
-				// Wir benachrichtigen den Verbindungspunkt, dass wir ihn mit einem Rückruf erwarten.
+				// Tell the connection point that we expect callbacks from it.
 				this.m_ConnectionPoint.Advise(newSink, out cookie);
 				newSink.m_dwCookie = cookie;
-				// Wir fügen den Cookie der Senke und den Delegateein.
+				// Store the cookie and the delegate on the sink.
 				newSink.m_OnMicVolumeChangedDelegate = value;
-				// Wir fügen sie unserem ArrayList hinzu, der alle Senken speichert.
+				// Add it to our ArrayList, which stores all sinks.
 				m_aEventSinkHelpers.Add(newSink);
 			}
 			finally
@@ -376,37 +376,37 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		// OnMicVolumeChanged-Ereignis von diesem Verbindungspunkt entfernen.
+		// Remove the OnMicVolumeChanged event from this connection point.
 		remove
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Wenn wir keine Senkenhilfen haben,
-				// die in unserem ArrayList gespeichert wurden, sind wir fertig.
+				// If we have no sink helpers
+				// stored in our ArrayList, we are done.
 				if (m_aEventSinkHelpers == null) return;
 				int eventCount = m_aEventSinkHelpers.Count;
 				for (int index = 0; index < eventCount; index++)
 				{
 					_IMultimediaEvents_SinkHelper aEventSinkHelper = (_IMultimediaEvents_SinkHelper)m_aEventSinkHelpers[index];
-					// Den Handler auf Übereinstimmung prüfen
+					// Check whether the handler matches
 					if (aEventSinkHelper.m_OnMicVolumeChangedDelegate != null && aEventSinkHelper.m_OnMicVolumeChangedDelegate.Equals(value))
 					{
-						// Handler gefunden
-						// Wir entfernen ihn aus dem ArrayList.
+						// Handler found
+						// Remove it from the ArrayList.
 						m_aEventSinkHelpers.RemoveAt(index);
-						// Benachrichtigen den Verbindungspunkt, dass diese Senke nicht mehr
-						// aufgerufen werden muss.
+						// Tell the connection point that this sink no longer
+						// needs to be called.
 						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-						// Wir prüfen, ob der ArrayList ein Element enthält. Falls nicht,
-						// kann der Verbindungspunkt freigegeben werden.
+						// Check whether the ArrayList still holds an element. If not,
+						// the connection point can be released.
 						if (eventCount > 1) break;
-						// Verbindungspunktobjekt freigeben.
+						// Release the connection point object.
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
-						// die Senken freizugeben.
+						// Set to null, which is also a safety net in case someone forgets
+						// to release the sinks.
 						m_ConnectionPoint = null;
-						// Sets the Ereignis-Senkenarray to null as a precautionary move
+						// Sets the event sink array to null as a precautionary move
 						// in case Finalize is not called for this object.
 						m_aEventSinkHelpers = null;
 						break;
@@ -425,23 +425,23 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 	/// </summary>
 	public event _IMultimediaEvents_OnMicMuteChangedEventHandler OnMicMuteChanged
 	{
-		// OnMicMuteChanged-Ereignis auf diesen Verbindungspunkt einfügen.
+		// Add the OnMicMuteChanged event to this connection point.
 		add
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Verbindungspunkt bei Bedarf initialisieren.
+				// Initialize the connection point if needed.
 				if (m_ConnectionPoint == null) Init();
-				//Wir erstellen eine neue Senke.
+				//Create a new sink.
 				_IMultimediaEvents_SinkHelper newSink = new _IMultimediaEvents_SinkHelper();
 				int cookie = 0;
-				// Wir benachrichtigen den Verbindungspunkt, dass wir ihn mit einem Rückruf erwarten.
+				// Tell the connection point that we expect callbacks from it.
 				this.m_ConnectionPoint.Advise(newSink, out cookie);
 				newSink.m_dwCookie = cookie;
-				// Wir fügen den Cookie der Senke und den Delegateein.
+				// Store the cookie and the delegate on the sink.
 				newSink.m_OnMicMuteChangedDelegate = value;
-				// Wir fügen sie unserem ArrayList hinzu, der alle Senken speichert.
+				// Add it to our ArrayList, which stores all sinks.
 				m_aEventSinkHelpers.Add(newSink);
 			}
 			finally
@@ -449,37 +449,37 @@ internal sealed partial class _IMultimediaEvents_EventProvider : _IMultimediaEve
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		// OnMicMuteChanged-Ereignis von diesem Verbindungspunkt entfernen.
+		// Remove the OnMicMuteChanged event from this connection point.
 		remove
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Wenn wir keine Senkenhilfen haben,
-				// die in unserem ArrayList gespeichert wurden, sind wir fertig.
+				// If we have no sink helpers
+				// stored in our ArrayList, we are done.
 				if (m_aEventSinkHelpers == null) return;
 				int eventCount = m_aEventSinkHelpers.Count;
 				for (int index = 0; index < eventCount; index++)
 				{
 					_IMultimediaEvents_SinkHelper aEventSinkHelper = (_IMultimediaEvents_SinkHelper)m_aEventSinkHelpers[index];
-					// Den Handler auf Übereinstimmung prüfen
+					// Check whether the handler matches
 					if (aEventSinkHelper.m_OnMicMuteChangedDelegate != null && aEventSinkHelper.m_OnMicMuteChangedDelegate.Equals(value))
 					{
-						// Handler gefunden
-						// Wir entfernen ihn aus dem ArrayList.
+						// Handler found
+						// Remove it from the ArrayList.
 						m_aEventSinkHelpers.RemoveAt(index);
-						// Benachrichtigen den Verbindungspunkt, dass diese Senke nicht mehr
-						// aufgerufen werden muss.
+						// Tell the connection point that this sink no longer
+						// needs to be called.
 						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-						// Wir prüfen, ob der ArrayList ein Element enthält. Falls nicht,
-						// kann der Verbindungspunkt freigegeben werden.
+						// Check whether the ArrayList still holds an element. If not,
+						// the connection point can be released.
 						if (eventCount > 1) break;
-						// Verbindungspunktobjekt freigeben.
+						// Release the connection point object.
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
-						// die Senken freizugeben.
+						// Set to null, which is also a safety net in case someone forgets
+						// to release the sinks.
 						m_ConnectionPoint = null;
-						// Sets the Ereignis-Senkenarray to null as a precautionary move
+						// Sets the event sink array to null as a precautionary move
 						// in case Finalize is not called for this object.
 						m_aEventSinkHelpers = null;
 						break;
@@ -569,18 +569,18 @@ public sealed class _IOnScreenKeyboardEvents_SinkHelper : _IOnScreenKeyboardEven
 		m_OnNewLayoutDelegate = null;
 	}
 }
-/// <summary>Ereignisanbietersteuerelement für Ereignisse der Schnittstelle _IOnScreenKeyboardEvents.</summary>
-/// <summary>Ereignisanschlusscontainer für Verweise auf Verbindungspunkte für Ereignisse der Schnittstelle: _IOnScreenKeyboardEvents</summary>
+/// <summary>Event provider for events of the _IOnScreenKeyboardEvents interface.</summary>
+/// <summary>Event container for references to the connection points for events of the interface: _IOnScreenKeyboardEvents</summary>
 internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScreenKeyboardEvents_Event
 	, System.IDisposable
 {
-	/// <summary>Verweis auf den Objektverbindungspunktcontainer, der diesen Ereigniscontainer besitzt.</summary>
+	/// <summary>Reference to the connection point container that owns this event container.</summary>
 	private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
-	/// <summary>ArrayList zum Speichern von Ereignis-Senken.</summary>
+	/// <summary>ArrayList that stores the event sinks.</summary>
 	private System.Collections.ArrayList m_aEventSinkHelpers;
-	/// <summary>Internes Verbindungspunktobjekt</summary>
+	/// <summary>Internal connection point object</summary>
 	private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
-	/// <summary>Initialisiert das Objekt.</summary>
+	/// <summary>Initializes the object.</summary>
 	private void Init()
 	{
 		System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
@@ -589,7 +589,7 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 		Guid connectionPointGuid = new Guid(new byte[] { 231, 30, 231, 84, 87, 187, 200, 72, 151, 62, 100, 213, 56, 40, 30, 181 });
 		m_ConnectionPointContainer.FindConnectionPoint(ref connectionPointGuid, out pCP);
 		this.m_ConnectionPoint = pCP;
-		// Ereignis-Senkenarray initialisieren
+		// Initialize the event sink array
 		m_aEventSinkHelpers = new System.Collections.ArrayList();
 	}
 	/// <summary>
@@ -599,25 +599,25 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 	/// </summary>
 	public event _IOnScreenKeyboardEvents_OnFullKeyboardEventHandler OnFullKeyboard
 	{
-		// OnFullKeyboard-Ereignis auf diesen Verbindungspunkt einfügen.
+		// Add the OnFullKeyboard event to this connection point.
 		add
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Verbindungspunkt bei Bedarf initialisieren.
+				// Initialize the connection point if needed.
 				if (m_ConnectionPoint == null) Init();
-				//Wir erstellen eine neue Senke.
+				//Create a new sink.
 				_IOnScreenKeyboardEvents_SinkHelper newSink = new _IOnScreenKeyboardEvents_SinkHelper();
 				int cookie = 0;
-				// Wir benachrichtigen den Verbindungspunkt, dass wir ihn mit einem Rückruf erwarten.
+				// Tell the connection point that we expect callbacks from it.
 				this.m_ConnectionPoint.Advise(newSink, out cookie);
 				// Advise comes first. A callback arriving before this assignment finds the
 				// delegate still null, and the sink drops it.
 				newSink.m_dwCookie = cookie;
-				// Wir fügen den Cookie der Senke und den Delegateein.
+				// Store the cookie and the delegate on the sink.
 				newSink.m_OnFullKeyboardDelegate = value;
-				// Wir fügen sie unserem ArrayList hinzu, der alle Senken speichert.
+				// Add it to our ArrayList, which stores all sinks.
 				m_aEventSinkHelpers.Add(newSink);
 			}
 			finally
@@ -625,14 +625,14 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		// OnFullKeyboard-Ereignis von diesem Verbindungspunkt entfernen.
+		// Remove the OnFullKeyboard event from this connection point.
 		remove
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Wenn wir keine Senkenhilfen haben,
-				// die in unserem ArrayList gespeichert wurden, sind wir fertig.
+				// If we have no sink helpers
+				// stored in our ArrayList, we are done.
 				if (m_aEventSinkHelpers == null) return;
 				// Counted before removal. Removing the last sink releases the keyboard connection
 				// point and nulls the list.
@@ -640,24 +640,24 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 				for (int index = 0; index < eventCount; index++)
 				{
 					_IOnScreenKeyboardEvents_SinkHelper aEventSinkHelper = (_IOnScreenKeyboardEvents_SinkHelper)m_aEventSinkHelpers[index];
-					// Den Handler auf Übereinstimmung prüfen
+					// Check whether the handler matches
 					if (aEventSinkHelper.m_OnFullKeyboardDelegate != null && aEventSinkHelper.m_OnFullKeyboardDelegate.Equals(value))
 					{
-						// Handler gefunden
-						// Wir entfernen ihn aus dem ArrayList.
+						// Handler found
+						// Remove it from the ArrayList.
 						m_aEventSinkHelpers.RemoveAt(index);
-						// Benachrichtigen den Verbindungspunkt, dass diese Senke nicht mehr
-						// aufgerufen werden muss.
+						// Tell the connection point that this sink no longer
+						// needs to be called.
 						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-						// Wir prüfen, ob der ArrayList ein Element enthält. Falls nicht,
-						// kann der Verbindungspunkt freigegeben werden.
+						// Check whether the ArrayList still holds an element. If not,
+						// the connection point can be released.
 						if (eventCount > 1) break;
-						// Verbindungspunktobjekt freigeben.
+						// Release the connection point object.
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
-						// die Senken freizugeben.
+						// Set to null, which is also a safety net in case someone forgets
+						// to release the sinks.
 						m_ConnectionPoint = null;
-						// Sets the Ereignis-Senkenarray to null as a precautionary move
+						// Sets the event sink array to null as a precautionary move
 						// in case Finalize is not called for this object.
 						m_aEventSinkHelpers = null;
 						break;
@@ -676,23 +676,23 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 	/// </summary>
 	public event _IOnScreenKeyboardEvents_OnSmallKeyboardEventHandler OnSmallKeyboard
 	{
-		// OnSmallKeyboard-Ereignis auf diesen Verbindungspunkt einfügen.
+		// Add the OnSmallKeyboard event to this connection point.
 		add
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Verbindungspunkt bei Bedarf initialisieren.
+				// Initialize the connection point if needed.
 				if (m_ConnectionPoint == null) Init();
-				//Wir erstellen eine neue Senke.
+				//Create a new sink.
 				_IOnScreenKeyboardEvents_SinkHelper newSink = new _IOnScreenKeyboardEvents_SinkHelper();
 				int cookie = 0;
-				// Wir benachrichtigen den Verbindungspunkt, dass wir ihn mit einem Rückruf erwarten.
+				// Tell the connection point that we expect callbacks from it.
 				this.m_ConnectionPoint.Advise(newSink, out cookie);
 				newSink.m_dwCookie = cookie;
-				// Wir fügen den Cookie der Senke und den Delegateein.
+				// Store the cookie and the delegate on the sink.
 				newSink.m_OnSmallKeyboardDelegate = value;
-				// Wir fügen sie unserem ArrayList hinzu, der alle Senken speichert.
+				// Add it to our ArrayList, which stores all sinks.
 				m_aEventSinkHelpers.Add(newSink);
 			}
 			finally
@@ -700,37 +700,37 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		// OnSmallKeyboard-Ereignis von diesem Verbindungspunkt entfernen.
+		// Remove the OnSmallKeyboard event from this connection point.
 		remove
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Wenn wir keine Senkenhilfen haben,
-				// die in unserem ArrayList gespeichert wurden, sind wir fertig.
+				// If we have no sink helpers
+				// stored in our ArrayList, we are done.
 				if (m_aEventSinkHelpers == null) return;
 				int eventCount = m_aEventSinkHelpers.Count;
 				for (int index = 0; index < eventCount; index++)
 				{
 					_IOnScreenKeyboardEvents_SinkHelper aEventSinkHelper = (_IOnScreenKeyboardEvents_SinkHelper)m_aEventSinkHelpers[index];
-					// Den Handler auf Übereinstimmung prüfen
+					// Check whether the handler matches
 					if (aEventSinkHelper.m_OnSmallKeyboardDelegate != null && aEventSinkHelper.m_OnSmallKeyboardDelegate.Equals(value))
 					{
-						// Handler gefunden
-						// Wir entfernen ihn aus dem ArrayList.
+						// Handler found
+						// Remove it from the ArrayList.
 						m_aEventSinkHelpers.RemoveAt(index);
-						// Benachrichtigen den Verbindungspunkt, dass diese Senke nicht mehr
-						// aufgerufen werden muss.
+						// Tell the connection point that this sink no longer
+						// needs to be called.
 						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-						// Wir prüfen, ob der ArrayList ein Element enthält. Falls nicht,
-						// kann der Verbindungspunkt freigegeben werden.
+						// Check whether the ArrayList still holds an element. If not,
+						// the connection point can be released.
 						if (eventCount > 1) break;
-						// Verbindungspunktobjekt freigeben.
+						// Release the connection point object.
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
-						// die Senken freizugeben.
+						// Set to null, which is also a safety net in case someone forgets
+						// to release the sinks.
 						m_ConnectionPoint = null;
-						// Sets the Ereignis-Senkenarray to null as a precautionary move
+						// Sets the event sink array to null as a precautionary move
 						// in case Finalize is not called for this object.
 						m_aEventSinkHelpers = null;
 						break;
@@ -749,23 +749,23 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 	/// </summary>
 	public event _IOnScreenKeyboardEvents_OnVisibilityChangeEventHandler OnVisibilityChange
 	{
-		// OnVisibilityChange-Ereignis auf diesen Verbindungspunkt einfügen.
+		// Add the OnVisibilityChange event to this connection point.
 		add
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Verbindungspunkt bei Bedarf initialisieren.
+				// Initialize the connection point if needed.
 				if (m_ConnectionPoint == null) Init();
-				//Wir erstellen eine neue Senke.
+				//Create a new sink.
 				_IOnScreenKeyboardEvents_SinkHelper newSink = new _IOnScreenKeyboardEvents_SinkHelper();
 				int cookie = 0;
-				// Wir benachrichtigen den Verbindungspunkt, dass wir ihn mit einem Rückruf erwarten.
+				// Tell the connection point that we expect callbacks from it.
 				this.m_ConnectionPoint.Advise(newSink, out cookie);
 				newSink.m_dwCookie = cookie;
-				// Wir fügen den Cookie der Senke und den Delegateein.
+				// Store the cookie and the delegate on the sink.
 				newSink.m_OnVisibilityChangeDelegate = value;
-				// Wir fügen sie unserem ArrayList hinzu, der alle Senken speichert.
+				// Add it to our ArrayList, which stores all sinks.
 				m_aEventSinkHelpers.Add(newSink);
 			}
 			finally
@@ -773,37 +773,37 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		// OnVisibilityChange-Ereignis von diesem Verbindungspunkt entfernen.
+		// Remove the OnVisibilityChange event from this connection point.
 		remove
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Wenn wir keine Senkenhilfen haben,
-				// die in unserem ArrayList gespeichert wurden, sind wir fertig.
+				// If we have no sink helpers
+				// stored in our ArrayList, we are done.
 				if (m_aEventSinkHelpers == null) return;
 				int eventCount = m_aEventSinkHelpers.Count;
 				for (int index = 0; index < eventCount; index++)
 				{
 					_IOnScreenKeyboardEvents_SinkHelper aEventSinkHelper = (_IOnScreenKeyboardEvents_SinkHelper)m_aEventSinkHelpers[index];
-					// Den Handler auf Übereinstimmung prüfen
+					// Check whether the handler matches
 					if (aEventSinkHelper.m_OnVisibilityChangeDelegate != null && aEventSinkHelper.m_OnVisibilityChangeDelegate.Equals(value))
 					{
-						// Handler gefunden
-						// Wir entfernen ihn aus dem ArrayList.
+						// Handler found
+						// Remove it from the ArrayList.
 						m_aEventSinkHelpers.RemoveAt(index);
-						// Benachrichtigen den Verbindungspunkt, dass diese Senke nicht mehr
-						// aufgerufen werden muss.
+						// Tell the connection point that this sink no longer
+						// needs to be called.
 						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-						// Wir prüfen, ob der ArrayList ein Element enthält. Falls nicht,
-						// kann der Verbindungspunkt freigegeben werden.
+						// Check whether the ArrayList still holds an element. If not,
+						// the connection point can be released.
 						if (eventCount > 1) break;
-						// Verbindungspunktobjekt freigeben.
+						// Release the connection point object.
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
-						// die Senken freizugeben.
+						// Set to null, which is also a safety net in case someone forgets
+						// to release the sinks.
 						m_ConnectionPoint = null;
-						// Sets the Ereignis-Senkenarray to null as a precautionary move
+						// Sets the event sink array to null as a precautionary move
 						// in case Finalize is not called for this object.
 						m_aEventSinkHelpers = null;
 						break;
@@ -821,23 +821,23 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 	/// </summary>
 	public event _IOnScreenKeyboardEvents_OnNewLayoutEventHandler OnNewLayout
 	{
-		// OnNewLayout-Ereignis auf diesen Verbindungspunkt einfügen.
+		// Add the OnNewLayout event to this connection point.
 		add
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Verbindungspunkt bei Bedarf initialisieren.
+				// Initialize the connection point if needed.
 				if (m_ConnectionPoint == null) Init();
-				//Wir erstellen eine neue Senke.
+				//Create a new sink.
 				_IOnScreenKeyboardEvents_SinkHelper newSink = new _IOnScreenKeyboardEvents_SinkHelper();
 				int cookie = 0;
-				// Wir benachrichtigen den Verbindungspunkt, dass wir ihn mit einem Rückruf erwarten.
+				// Tell the connection point that we expect callbacks from it.
 				this.m_ConnectionPoint.Advise(newSink, out cookie);
 				newSink.m_dwCookie = cookie;
-				// Wir fügen den Cookie der Senke und den Delegateein.
+				// Store the cookie and the delegate on the sink.
 				newSink.m_OnNewLayoutDelegate = value;
-				// Wir fügen sie unserem ArrayList hinzu, der alle Senken speichert.
+				// Add it to our ArrayList, which stores all sinks.
 				m_aEventSinkHelpers.Add(newSink);
 			}
 			finally
@@ -845,37 +845,37 @@ internal sealed partial class _IOnScreenKeyboardEvents_EventProvider : _IOnScree
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		// OnNewLayout-Ereignis von diesem Verbindungspunkt entfernen.
+		// Remove the OnNewLayout event from this connection point.
 		remove
 		{
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Wenn wir keine Senkenhilfen haben,
-				// die in unserem ArrayList gespeichert wurden, sind wir fertig.
+				// If we have no sink helpers
+				// stored in our ArrayList, we are done.
 				if (m_aEventSinkHelpers == null) return;
 				int eventCount = m_aEventSinkHelpers.Count;
 				for (int index = 0; index < eventCount; index++)
 				{
 					_IOnScreenKeyboardEvents_SinkHelper aEventSinkHelper = (_IOnScreenKeyboardEvents_SinkHelper)m_aEventSinkHelpers[index];
-					// Den Handler auf Übereinstimmung prüfen
+					// Check whether the handler matches
 					if (aEventSinkHelper.m_OnNewLayoutDelegate != null && aEventSinkHelper.m_OnNewLayoutDelegate.Equals(value))
 					{
-						// Handler gefunden
-						// Wir entfernen ihn aus dem ArrayList.
+						// Handler found
+						// Remove it from the ArrayList.
 						m_aEventSinkHelpers.RemoveAt(index);
-						// Benachrichtigen den Verbindungspunkt, dass diese Senke nicht mehr
-						// aufgerufen werden muss.
+						// Tell the connection point that this sink no longer
+						// needs to be called.
 						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-						// Wir prüfen, ob der ArrayList ein Element enthält. Falls nicht,
-						// kann der Verbindungspunkt freigegeben werden.
+						// Check whether the ArrayList still holds an element. If not,
+						// the connection point can be released.
 						if (eventCount > 1) break;
-						// Verbindungspunktobjekt freigeben.
+						// Release the connection point object.
 						System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-						// Auf null setzen, was auch ein Rückfang ist, falls vergessen wird,
-						// die Senken freizugeben.
+						// Set to null, which is also a safety net in case someone forgets
+						// to release the sinks.
 						m_ConnectionPoint = null;
-						// Sets the Ereignis-Senkenarray to null as a precautionary move
+						// Sets the event sink array to null as a precautionary move
 						// in case Finalize is not called for this object.
 						m_aEventSinkHelpers = null;
 						break;
